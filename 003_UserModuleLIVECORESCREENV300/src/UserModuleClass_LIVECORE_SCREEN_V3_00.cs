@@ -481,7 +481,7 @@ namespace UserModule_LIVECORE_SCREEN_V3_00
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( ASKED_BORDER_DESTINATION == 1 ) ))  ) 
                 { 
                 __context__.SourceCodeLine = 213;
-                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.TestForTrue ( Functions.TestForTrue ( Functions.BoolToInt( UD_STATUS == 0 ) ) || Functions.TestForTrue ( Functions.BoolToInt( UD_STATUS == 2 ) ) )  ) || Functions.TestForTrue ( Functions.BoolToInt( UD_STATUS == 4 ) ) )  ) )  ) 
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt( UD_STATUS == 0 ) ) || Functions.TestForTrue ( Functions.BoolToInt( UD_STATUS == 2 ) ) )  ) || Functions.TestForTrue ( Functions.BoolToInt( UD_STATUS == 4 ) ) )  ) )  ) 
                     { 
                     __context__.SourceCodeLine = 214;
                     TO_LIVECORE [ 1] .UpdateValue ( Functions.ItoA (  (int) ( NUM_SCREEN  .Value ) ) + "," + "GCpdn"   + Functions.Chr (  13 )+ Functions.Chr (  10 )  ) ; 
@@ -498,7 +498,7 @@ namespace UserModule_LIVECORE_SCREEN_V3_00
             else 
                 { 
                 __context__.SourceCodeLine = 220;
-                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.TestForTrue ( Functions.TestForTrue ( Functions.BoolToInt( UD_STATUS == 1 ) ) || Functions.TestForTrue ( Functions.BoolToInt( UD_STATUS == 3 ) ) )  ) || Functions.TestForTrue ( Functions.BoolToInt( UD_STATUS == 5 ) ) )  ) )  ) 
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt( UD_STATUS == 1 ) ) || Functions.TestForTrue ( Functions.BoolToInt( UD_STATUS == 3 ) ) )  ) || Functions.TestForTrue ( Functions.BoolToInt( UD_STATUS == 5 ) ) )  ) )  ) 
                     { 
                     __context__.SourceCodeLine = 221;
                     TO_LIVECORE [ 1] .UpdateValue ( Functions.ItoA (  (int) ( NUM_SCREEN  .Value ) ) + "," + "GCpdn"   + Functions.Chr (  13 )+ Functions.Chr (  10 )  ) ; 
