@@ -24,3 +24,22 @@ public class Session
         return printed.ToString( start, printed.Length - start ).Split( Environment.NewLine, StringSplitOptions.RemoveEmptyEntries ).ToList();
     }
 }
+
+/// <summary>A session whose module has had its one refresh, shared by a test class.</summary>
+public abstract class Refreshed
+{
+    protected Refreshed( string module, params string[] setup )
+    {
+        Session = new Session( setup );
+        Refresh = Session.Run( module + " REFRESH_ALL" );
+    }
+
+    public Session Session { get; }
+    public List<string> Refresh { get; }
+
+    /// <summary>The device commands for first..last, as the module writes them in one go.</summary>
+    public static string Batch( int first, int last, Func<int, string> command )
+    {
+        return string.Concat( Enumerable.Range( first, last - first + 1 ).Select( command ) );
+    }
+}
