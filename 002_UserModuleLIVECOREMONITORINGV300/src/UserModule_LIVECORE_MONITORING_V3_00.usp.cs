@@ -261,9 +261,8 @@ namespace UserModule_LIVECORE_MONITORING_V3_00
                         __context__.SourceCodeLine = 167;
                         // The MMloa reply carries three comma-separated fields,
                         // "<preset>,<machine>,<loading>". The first two fields are taken from
-                        // TRASH. The third is taken up to a comma, so if the line has no comma
-                        // after the third field, Remove finds none and DATA3 comes from whatever
-                        // TRASH then holds.
+                        // TRASH. The third has no comma after it, so it is read from what
+                        // STRING_TO_PARSE still holds.
                         if ( Functions.TestForTrue  ( ( Functions.Find( "MMloa" , STRING_TO_PARSE ))  ) ) 
                             { 
                             __context__.SourceCodeLine = 169;
@@ -279,7 +278,7 @@ namespace UserModule_LIVECORE_MONITORING_V3_00
                             __context__.SourceCodeLine = 174;
                             TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE )  ) ; 
                             __context__.SourceCodeLine = 175;
-                            DATA3 = (ushort) ( Functions.Atoi( TRASH ) ) ; 
+                            DATA3 = (ushort) ( Functions.Atoi( STRING_TO_PARSE ) ) ; 
                             __context__.SourceCodeLine = 176;
                             // The preset load is reported against a machine number, and only
                             // replies for this module's NUM_MACHINE update the feedback.
