@@ -2,6 +2,7 @@ namespace LiveCore.Tests;
 
 public class HostTests
 {
+    /// <summary>Each module answers a command before its first refresh (for SNAPSHOT, its one error path).</summary>
     [Fact]
     public void StartsAllEightModulesReadyForCommands()
     {
