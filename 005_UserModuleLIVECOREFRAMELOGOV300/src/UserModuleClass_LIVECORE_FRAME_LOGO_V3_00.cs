@@ -129,10 +129,9 @@ namespace UserModule_LIVECORE_FRAME_LOGO_V3_00
             { 
             
             __context__.SourceCodeLine = 118;
-            // Appends the width and height queries for frame NUM to the current contents of
-            // REFRESH_DATA_TO_SEND and sends the whole buffer. This method does not clear the
-            // buffer first. The buffer holds 250 characters.
-            REFRESH_DATA_TO_SEND  .UpdateValue ( REFRESH_DATA_TO_SEND + Functions.ItoA (  (int) ( NUM ) ) + "," + "LSdwi" + Functions.Chr (  (int) ( 10 ) )  ) ; 
+            // Starts a new batch with the width and height queries for frame NUM and sends it.
+            // The buffer holds 250 characters.
+            REFRESH_DATA_TO_SEND  .UpdateValue ( Functions.ItoA (  (int) ( NUM ) ) + "," + "LSdwi" + Functions.Chr (  (int) ( 10 ) )  ) ; 
             __context__.SourceCodeLine = 119;
             REFRESH_DATA_TO_SEND  .UpdateValue ( REFRESH_DATA_TO_SEND + Functions.ItoA (  (int) ( NUM ) ) + "," + "LSdhe" + Functions.Chr (  (int) ( 10 ) )  ) ; 
             __context__.SourceCodeLine = 120;
@@ -144,9 +143,8 @@ namespace UserModule_LIVECORE_FRAME_LOGO_V3_00
             { 
             
             __context__.SourceCodeLine = 125;
-            // Logo version of GET_FRAME_INFOS2. It appends to the current contents of
-            // REFRESH_DATA_TO_SEND in the same way.
-            REFRESH_DATA_TO_SEND  .UpdateValue ( REFRESH_DATA_TO_SEND + Functions.ItoA (  (int) ( NUM ) ) + "," + "RSdwi" + Functions.Chr (  (int) ( 10 ) )  ) ; 
+            // Logo version of GET_FRAME_INFOS2. It starts a new batch in the same way.
+            REFRESH_DATA_TO_SEND  .UpdateValue ( Functions.ItoA (  (int) ( NUM ) ) + "," + "RSdwi" + Functions.Chr (  (int) ( 10 ) )  ) ; 
             __context__.SourceCodeLine = 126;
             REFRESH_DATA_TO_SEND  .UpdateValue ( REFRESH_DATA_TO_SEND + Functions.ItoA (  (int) ( NUM ) ) + "," + "RSdhe" + Functions.Chr (  (int) ( 10 ) )  ) ; 
             __context__.SourceCodeLine = 127;
