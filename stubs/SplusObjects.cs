@@ -141,11 +141,12 @@ namespace Crestron.Logos.SplusObjects
         public override void SetValue( string value ) { base.SetValue( Text + value ); }
     }
 
-    public class DigitalOutput : Signal
+    /// <summary>An output whose value change is told to the host; setting the same value is no change.</summary>
+    public abstract class ValueOutput : Signal
     {
         int value;
 
-        public DigitalOutput( uint join, SplusObject owner ) : base( join, owner ) { }
+        protected ValueOutput( uint join, SplusObject owner ) : base( join, owner ) { }
 
         public int Value
         {
@@ -160,23 +161,14 @@ namespace Crestron.Logos.SplusObjects
         }
     }
 
-    public class AnalogOutput : Signal
+    public class DigitalOutput : ValueOutput
     {
-        int value;
+        public DigitalOutput( uint join, SplusObject owner ) : base( join, owner ) { }
+    }
 
+    public class AnalogOutput : ValueOutput
+    {
         public AnalogOutput( uint join, SplusObject owner ) : base( join, owner ) { }
-
-        public int Value
-        {
-            get { return value; }
-            set
-            {
-                if( this.value == value )
-                    return;
-                this.value = value;
-                Owner.OnOutputChange( this, value.ToString() );
-            }
-        }
     }
 
     /// <summary>Every update is one output event, even with the same text.</summary>

@@ -19,13 +19,7 @@ public class FrameLogoTests : IClassFixture<FrameLogoRefreshed>
         var expected = new List<string> { "FRAME_LOGO REFRESH_IN_PROGRESS_FB = 1", "FRAME_LOGO MESSAGE_TXT[1] = Module frame/logo initializing" };
         expected.AddRange( Enumerable.Range( 0, 8 ).Select( n => $@"FRAME_LOGO TO_LIVECORE[1] = {n},LSval\n" ) );
         expected.AddRange( Enumerable.Range( 0, 8 ).Select( n => $@"FRAME_LOGO TO_LIVECORE[1] = {n},RSval\n" ) );
-        expected.AddRange( new[]
-        {
-            "FRAME_LOGO MESSAGE_TXT[1] = Module frame/logo initialized",
-            "FRAME_LOGO NEXT_MODULE_REFRESH_OS = 1",
-            "FRAME_LOGO NEXT_MODULE_REFRESH_OS = 0",
-            "FRAME_LOGO REFRESH_IN_PROGRESS_FB = 0",
-        } );
+        expected.AddRange( Refreshed.Ending( "FRAME_LOGO", "Module frame/logo initialized" ) );
         Assert.Equal( expected, module.Refresh );
     }
 

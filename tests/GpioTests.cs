@@ -25,13 +25,7 @@ public class GpioTests : IClassFixture<GpioRefreshed>
             expected.AddRange( new[] { $@"GPIO TO_LIVECORE[1] = 0,{i},GPits\n", $@"GPIO TO_LIVECORE[1] = 1,{i},GPits\n" } );
         foreach( string query in new[] { "GPoav", "GPofa", "GPomo" } )
             expected.AddRange( Enumerable.Range( 0, 10 ).Select( o => $@"GPIO TO_LIVECORE[1] = {o},{query}\n" ) );
-        expected.AddRange( new[]
-        {
-            "GPIO MESSAGE_TXT[1] = Module GPIO initialized",
-            "GPIO NEXT_MODULE_REFRESH_OS = 1",
-            "GPIO NEXT_MODULE_REFRESH_OS = 0",
-            "GPIO REFRESH_IN_PROGRESS_FB = 0",
-        } );
+        expected.AddRange( Refreshed.Ending( "GPIO", "Module GPIO initialized" ) );
         Assert.Equal( expected, module.Refresh );
     }
 

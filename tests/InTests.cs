@@ -26,11 +26,8 @@ public class InTests : IClassFixture<InRefreshed>
             "IN TO_LIVECORE[1] = " + Info,
             "IN TO_LIVECORE[1] = " + Labels,
             "IN TO_LIVECORE[1] = " + Refreshed.Batch( 0, 15, k => $@"3,2,{k},IScfn\n" ),
-            "IN MESSAGE_TXT[1] = Module input initialized",
-            "IN NEXT_MODULE_REFRESH_OS = 1",
-            "IN NEXT_MODULE_REFRESH_OS = 0",
-            "IN REFRESH_IN_PROGRESS_FB = 0",
         } );
+        expected.AddRange( Refreshed.Ending( "IN", "Module input initialized" ) );
         Assert.Equal( expected, module.Refresh );
     }
 

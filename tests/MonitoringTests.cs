@@ -24,13 +24,7 @@ public class MonitoringTests : IClassFixture<MonitoringRefreshed>
         };
         expected.AddRange( Enumerable.Range( 0, 8 ).Select( p => $@"MONITORING TO_LIVECORE[1] = {p},MMouw\n{p},MMouh\n{p},MMmax\n" ) );
         expected.AddRange( Enumerable.Range( 0, 12 ).Select( w => $@"MONITORING TO_LIVECORE[1] = 1,{w},MLces\n" ) );
-        expected.AddRange( new[]
-        {
-            "MONITORING MESSAGE_TXT[1] = Module monitoring initialized",
-            "MONITORING NEXT_MODULE_REFRESH_OS = 1",
-            "MONITORING NEXT_MODULE_REFRESH_OS = 0",
-            "MONITORING REFRESH_IN_PROGRESS_FB = 0",
-        } );
+        expected.AddRange( Refreshed.Ending( "MONITORING", "Module monitoring initialized" ) );
         Assert.Equal( expected, module.Refresh );
     }
 

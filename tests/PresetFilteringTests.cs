@@ -20,11 +20,7 @@ public class PresetFilteringTests : IClassFixture<PresetFilteringRefreshed>
             "PRESET_FILTERING MESSAGE_TXT[1] = Module presets filtering initializing",
             @"PRESET_FILTERING TO_LIVECORE[1] = PMcat\n",
             @"PRESET_FILTERING TO_LIVECORE[1] = PMlse\n",
-            "PRESET_FILTERING MESSAGE_TXT[1] = Module presets filtering initialized",
-            "PRESET_FILTERING NEXT_MODULE_REFRESH_OS = 1",
-            "PRESET_FILTERING NEXT_MODULE_REFRESH_OS = 0",
-            "PRESET_FILTERING REFRESH_IN_PROGRESS_FB = 0",
-        }, module.Refresh );
+        }.Concat( Refreshed.Ending( "PRESET_FILTERING", "Module presets filtering initialized" ) ), module.Refresh );
     }
 
     [Fact]

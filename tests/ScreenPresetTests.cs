@@ -21,13 +21,7 @@ public class ScreenPresetTests : IClassFixture<ScreenPresetRefreshed>
         expected.AddRange( Sent( "0PMscf", "0PMprf", "PMmet", "1PMprf", "PMmet" ) );
         expected.AddRange( Enumerable.Range( 0, 144 ).Select( k => $@"SCREEN_PRESET TO_LIVECORE[1] = {k},PMscw\n{k},PMsch\n{k},PMsip\n" ) );
         expected.AddRange( Sent( "0,GCsta", "0,GCpdn", "0,GCpup", "0,0,PIpid", "0,0,PIwus", "0,1,PIpid", "0,1,PIwus" ) );
-        expected.AddRange( new[]
-        {
-            "SCREEN_PRESET MESSAGE_TXT[1] = Module Screen1 presets initialized",
-            "SCREEN_PRESET NEXT_MODULE_REFRESH_OS = 1",
-            "SCREEN_PRESET NEXT_MODULE_REFRESH_OS = 0",
-            "SCREEN_PRESET REFRESH_IN_PROGRESS_FB = 0",
-        } );
+        expected.AddRange( Refreshed.Ending( "SCREEN_PRESET", "Module Screen1 presets initialized" ) );
         Assert.Equal( expected, module.Refresh );
     }
 

@@ -30,13 +30,7 @@ public class ScreenTests : IClassFixture<ScreenRefreshed>
             @"SCREEN TO_LIVECORE[1] = 0,SCmly\r\n0,SCssh\r\n0,SCssv\r\n0,SPise\r\n0,PEsps\r\n0,PEzms\r\n",
         };
         expected.AddRange( ScreenQueries );
-        expected.AddRange( new[]
-        {
-            "SCREEN MESSAGE_TXT[1] = Module screen1 initialized",
-            "SCREEN NEXT_MODULE_REFRESH_OS = 1",
-            "SCREEN NEXT_MODULE_REFRESH_OS = 0",
-            "SCREEN REFRESH_IN_PROGRESS_FB = 0",
-        } );
+        expected.AddRange( Refreshed.Ending( "SCREEN", "Module screen1 initialized" ) );
         Assert.Equal( expected, module.Refresh );
     }
 

@@ -37,6 +37,12 @@ public abstract class Refreshed
     public Session Session { get; }
     public List<string> Refresh { get; }
 
+    /// <summary>The lines that end every refresh.</summary>
+    public static string[] Ending( string module, string message )
+    {
+        return new[] { $"{module} MESSAGE_TXT[1] = {message}", $"{module} NEXT_MODULE_REFRESH_OS = 1", $"{module} NEXT_MODULE_REFRESH_OS = 0", $"{module} REFRESH_IN_PROGRESS_FB = 0" };
+    }
+
     /// <summary>The device commands for first..last, as the module writes them in one go.</summary>
     public static string Batch( int first, int last, Func<int, string> command )
     {

@@ -26,13 +26,7 @@ public class SnapshotTests : IClassFixture<SnapshotRefreshed>
                 for( int screen = 0; screen < 8; screen++ )
                     expected.Add( $"SNAPSHOT {kind}_SCREEN{screen}_LAYER_SNAPSHOT_URL[{layer}] = " + (layer > 1 || screen > 0 ? Empty
                         : kind == "MAIN" ? Thumbnails + "capture_lg_3.bmp" : "http://127.0.0.1/assets/Snapshots/capture_in_3.bmp") );
-        expected.AddRange( new[]
-        {
-            "SNAPSHOT MESSAGE_TXT[1] = Module Snapshot initialized",
-            "SNAPSHOT NEXT_MODULE_REFRESH_OS = 1",
-            "SNAPSHOT NEXT_MODULE_REFRESH_OS = 0",
-            "SNAPSHOT REFRESH_IN_PROGRESS_FB = 0",
-        } );
+        expected.AddRange( Refreshed.Ending( "SNAPSHOT", "Module Snapshot initialized" ) );
         Assert.Equal( expected, module.Refresh );
     }
 
