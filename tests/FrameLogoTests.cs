@@ -105,6 +105,13 @@ public class FrameLogoReplyTests
     }
 
     [Fact]
+    public void AReplyInTwoPiecesIsReadOnceItsLineEnds()
+    {
+        Assert.Equal( new[] { "FRAME_LOGO FRAME_WIDTH_FB[1] = 1920" },
+            new Session().RunWithin5Seconds( "FRAME_LOGO FROM_LIVECORE LSdwi0", "LIVECORE ,1920" ) );
+    }
+
+    [Fact]
     public void CheckButtonsBeforeTheFirstRefreshSendNothing()
     {
         var session = new Session( "LIVECORE LSval0,1", "LIVECORE RSval0,1" );

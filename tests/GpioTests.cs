@@ -86,6 +86,13 @@ public class GpioReplyTests
     }
 
     [Fact]
+    public void AReplyInTwoPiecesIsReadOnceItsLineEnds()
+    {
+        Assert.Equal( new[] { "GPIO GPIO_IN_MASTER_AVAILABLE_FB = 1" },
+            new Session().RunWithin5Seconds( "GPIO FROM_LIVECORE GPiav0", "LIVECORE ,1" ) );
+    }
+
+    [Fact]
     public void ButtonsAndModesBeforeTheFirstRefreshSendNothing()
     {
         var session = new Session( "LIVECORE GPiav0,1", "LIVECORE GPoav1,1" );

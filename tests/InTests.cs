@@ -113,6 +113,13 @@ public class InReplyTests
     }
 
     [Fact]
+    public void AReplyInTwoPiecesIsReadOnceItsLineEnds()
+    {
+        Assert.Equal( new[] { "IN IN_AVAILABLE_FB[4] = 1" },
+            new Session().RunWithin5Seconds( "IN FROM_LIVECORE INava3", "LIVECORE ,1" ) );
+    }
+
+    [Fact]
     public void CommandsBeforeTheFirstRefreshAndUnknownRepliesDoNothing()
     {
         var session = new Session();

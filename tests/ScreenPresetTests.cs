@@ -83,6 +83,13 @@ public class ScreenPresetReplyTests
     }
 
     [Fact]
+    public void AReplyInTwoPiecesIsReadOnceItsLineEnds()
+    {
+        Assert.Equal( new[] { "SCREEN_PRESET SCREEN_PRESET_WIDTH_FB[13] = 1920" },
+            new Session().RunWithin5Seconds( "SCREEN_PRESET FROM_LIVECORE PMscw12", "LIVECORE ,1920" ) );
+    }
+
+    [Fact]
     public void PreviewSetsBeforeTheFirstRefreshSendNothing()
     {
         var session = new Session();

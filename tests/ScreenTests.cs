@@ -144,6 +144,13 @@ public class ScreenReplyTests
     }
 
     [Fact]
+    public void AReplyInTwoPiecesIsReadOnceItsLineEnds()
+    {
+        Assert.Equal( new[] { "SCREEN SCREEN_AVAILABLE_FB = 1" },
+            new Session().RunWithin5Seconds( "SCREEN FROM_LIVECORE SPise0", "LIVECORE ,1" ) );
+    }
+
+    [Fact]
     public void CommandsBeforeTheFirstRefreshSendNothing()
     {
         var session = new Session( "LIVECORE SPise0,1", "LIVECORE SCmly0,4" );

@@ -23,6 +23,14 @@ public class Session
             host.Run( command );
         return printed.ToString( start, printed.Length - start ).Split( Environment.NewLine, StringSplitOptions.RemoveEmptyEntries ).ToList();
     }
+
+    /// <summary>Runs the commands as Run does, and fails the test if they have not ended within five seconds.</summary>
+    public List<string> RunWithin5Seconds( params string[] commands )
+    {
+        Task<List<string>> run = Task.Run( () => Run( commands ) );
+        Assert.True( run.Wait( TimeSpan.FromSeconds( 5 ) ), "The commands did not end." );
+        return run.Result;
+    }
 }
 
 /// <summary>A session whose module has had its one refresh, shared by a test class.</summary>

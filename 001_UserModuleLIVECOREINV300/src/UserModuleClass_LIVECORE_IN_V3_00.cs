@@ -798,7 +798,8 @@ namespace UserModule_LIVECORE_IN_V3_00
         
         /// <summary>
         /// Pulls one CR LF-terminated reply at a time out of FROM_LIVECORE and sends it to the
-        /// branch for the first reply code it contains. The loop runs until the buffer is empty.
+        /// branch for the first reply code it contains. The loop runs while the buffer holds a whole
+        /// line; a partial line stays there until a later change completes it.
         /// </summary>
         private void TRAITE_RX (  SplusExecutionContext __context__ ) 
             { 
@@ -807,7 +808,7 @@ namespace UserModule_LIVECORE_IN_V3_00
             __context__.SourceCodeLine = 166;
             // The loop condition is checked again after each line, so data that arrived while a
             // line was being handled is read in the same run.
-            while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Length( FROM_LIVECORE[ 1 ] ) > 0 ))  ) ) 
+            while ( Functions.TestForTrue  ( ( Functions.Find( "\x0D\x0A" , FROM_LIVECORE[ 1 ] ))  ) ) 
                 { 
                 __context__.SourceCodeLine = 169;
                 // Remove returns everything up to and including the CR LF. STRING_TO_PARSE holds
@@ -1406,8 +1407,8 @@ namespace UserModule_LIVECORE_IN_V3_00
                 } 
             
             __context__.SourceCodeLine = 412;
-            // Cleared only once the buffer is empty, so the next serial event starts a new parse
-            // run.
+            // Cleared only once no whole line is left, so the next serial event starts a new
+            // parse run.
             TRAITE_BUFFER_IN_PROGRESS = (ushort) ( 0 ) ; 
             
             }

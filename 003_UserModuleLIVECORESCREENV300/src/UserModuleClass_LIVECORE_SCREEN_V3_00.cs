@@ -579,11 +579,11 @@ namespace UserModule_LIVECORE_SCREEN_V3_00
             { 
             __context__.SourceCodeLine = 253;
             // This flag keeps a second change event from starting another parse while this one
-            // runs. The while loop below drains the whole buffer, so data that arrives during
-            // parsing is still handled in this pass.
+            // runs. The while loop below drains every complete line, so data that arrives during
+            // parsing is still handled in this pass; a partial line waits for its CR LF.
             TRAITE_BUFFER_IN_PROGRESS = (ushort) ( 1 ) ; 
             __context__.SourceCodeLine = 254;
-            while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Length( FROM_LIVECORE [ 1] ) > 0 ) ))  ) 
+            while ( Functions.TestForTrue  ( ( Functions.Find( "\x0D\x0A" , FROM_LIVECORE [ 1] ) ))  ) 
                 { 
                 __context__.SourceCodeLine = 256;
                 // Takes one complete line from the buffer, up to and including CR LF. Every branch

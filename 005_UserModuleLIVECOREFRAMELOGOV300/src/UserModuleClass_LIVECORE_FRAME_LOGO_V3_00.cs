@@ -210,10 +210,10 @@ namespace UserModule_LIVECORE_FRAME_LOGO_V3_00
             __context__.SourceCodeLine = 152;
             // Marks the drain as running so that FROM_LIVECORE_OnChange_3 does not start a second
             // pass while this loop still owns the buffer. Data that arrives meanwhile is handled
-            // by the loop below, because it runs until the buffer is empty.
+            // by the loop below, because it runs while the buffer holds a complete line.
             TRAITE_BUFFER_IN_PROGRESS = (ushort) ( 1 ) ; 
             __context__.SourceCodeLine = 153;
-            while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Length( FROM_LIVECORE [ 1] ) > 0 ))  ) ) 
+            while ( Functions.TestForTrue  ( ( Functions.Find( "\x0D" + "\x0A" , FROM_LIVECORE [ 1] ))  ) ) 
                 { 
                 __context__.SourceCodeLine = 156;
                 // Takes the text up to and including the first CR LF out of the buffer.

@@ -76,15 +76,14 @@ namespace UserModule_LIVECORE_GPIO_V3_00
             __context__.SourceCodeLine = 109;
             TRAITE_BUFFER_IN_PROGRESS = (ushort) ( 1 ) ; 
             __context__.SourceCodeLine = 110;
-            // The loop runs until the buffer is empty, so replies that arrive while it is parsing
-            // are handled in the same pass. The OnChange handler only starts this method when no
-            // pass is already running.
-            while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Length( FROM_LIVECORE[ 1 ] ) > 0 ))  ) ) 
+            // The loop runs while the buffer holds a whole line, so replies that arrive while it
+            // is parsing are handled in the same pass. The OnChange handler only starts this
+            // method when no pass is already running.
+            while ( Functions.TestForTrue  ( ( Functions.Find( "\u000D\u000A" , FROM_LIVECORE[ 1 ] ))  ) ) 
                 { 
                 __context__.SourceCodeLine = 113;
-                // Takes one line up to and including the first CR LF out of the receive buffer. If
-                // the buffer ends in a partial line, nothing is removed, so this loop only ends
-                // once the buffer has been drained by whole lines.
+                // Takes one line up to and including the first CR LF out of the receive buffer. A
+                // partial line at the end stays in the buffer until a later change completes it.
                 STRING_TO_PARSE  .UpdateValue ( Functions.Remove ( "\u000D\u000A" , FROM_LIVECORE [ 1 ], (int)( 1 ) )  ) ; 
                 __context__.SourceCodeLine = 115;
                 // Each reply is checked against every tag in turn, not with else-if. A line that
@@ -284,7 +283,7 @@ namespace UserModule_LIVECORE_GPIO_V3_00
                 } 
             
             __context__.SourceCodeLine = 184;
-            // The flag is cleared only after the buffer is empty. Exit through an exception would
+            // The flag is cleared only after the last whole line. Exit through an exception would
             // leave it set, and FROM_LIVECORE_OnChange_7 would then never call TRAITE_RX again.
             TRAITE_BUFFER_IN_PROGRESS = (ushort) ( 0 ) ; 
             

@@ -211,9 +211,8 @@ namespace UserModule_LIVECORE_SCREEN_PRESET_V3_00
             TRAITE_BUFFER_IN_PROGRESS = (ushort) ( 1 ) ; 
             __context__.SourceCodeLine = 217;
             // Drains every complete line in the buffer. A line is taken up to and including its CR
-            // LF; if the buffer holds only a partial line with no CR LF, the loop relies on Remove
-            // yielding nothing for it, so the tail stays for the next event.
-            while ( Functions.TestForTrue  ( ( Functions.BoolToInt(  Functions.Length( FROM_LIVECORE[1] )  > 0 ))) ) 
+            // LF; a partial line with no CR LF ends the loop and stays for the next event.
+            while ( Functions.TestForTrue  ( ( Functions.Find( "\u000D\u000A", FROM_LIVECORE[1] ))) ) 
                 { 
                 __context__.SourceCodeLine = 220;
                 // STRING_TO_PARSE holds at most 50 characters, so a longer reply line is truncated
@@ -681,7 +680,7 @@ namespace UserModule_LIVECORE_SCREEN_PRESET_V3_00
                 } 
             
             __context__.SourceCodeLine = 466;
-            // Cleared only after the receive buffer is empty; while it is 1, new data events skip
+            // Cleared only after the last whole line is parsed; while it is 1, new data events skip
             // TRAITE_RX because the running loop will drain the new lines as well.
             TRAITE_BUFFER_IN_PROGRESS = (ushort) ( 0 ) ; 
             
