@@ -90,6 +90,15 @@ public class MonitoringReplyTests
     }
 
     [Fact]
+    public void AWidgetOrPresetPastTheOutputsIsDroppedAndLaterRepliesStillCount()
+    {
+        var session = new Session( "MONITORING NUM_MACHINE 1" );
+        Assert.Equal( new[] { "MONITORING WIDGET_SOURCE_FB[3] = 6", "MONITORING MONITORING_PRESET_WIDTH_FB[4] = 1920" },
+            session.Run( "LIVECORE MLces1,12,5", "LIVECORE MLces1,2,5", "LIVECORE MMouw8,1920", "LIVECORE MMouh8,1080",
+                "LIVECORE MMmax8,4", "LIVECORE MMouw3,1920" ) );
+    }
+
+    [Fact]
     public void ChangesBeforeTheFirstRefreshSendNothing()
     {
         var session = new Session( "MONITORING NUM_MACHINE 1" );

@@ -184,23 +184,26 @@ namespace UserModule_LIVECORE_MONITORING_V3_00
                 DATA2 = (ushort) ( Functions.Atoi( STRING_TO_PARSE ) ) ; 
                 __context__.SourceCodeLine = 141;
                 // Device presets count from 0 and the output arrays from 1, hence DATA1 + 1. A
-                // preset index of 8 or more points past the eight elements.
-                MONITORING_PRESET_WIDTH_FB [ (DATA1 + 1) ]  .Value = (ushort) ( DATA2 ) ; 
-                __context__.SourceCodeLine = 142;
-                // A preset is flagged available only when both its width and its height are above
-                // zero. Whichever dimension arrives second decides the flag, so the flag is
-                // re-evaluated on both the width and the height reply.
-                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue( Functions.BoolToInt ( MONITORING_PRESET_WIDTH_FB[ DATA1 + 1 ] .Value > 0 )) && Functions.TestForTrue( Functions.BoolToInt ( MONITORING_PRESET_HEIGHT_FB[ DATA1 + 1 ] .Value > 0 )) )) )  ) 
+                // preset index of 8 or more has no element, and the line is dropped.
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( DATA1 < 8 ))  ) ) 
                     { 
-                    __context__.SourceCodeLine = 143;
-                    MONITORING_PRESET_AVAILABLE_FB [ (DATA1 + 1) ]  .Value = (ushort) ( 1 ) ; 
-                    } 
+                    MONITORING_PRESET_WIDTH_FB [ (DATA1 + 1) ]  .Value = (ushort) ( DATA2 ) ; 
+                    __context__.SourceCodeLine = 142;
+                    // A preset is flagged available only when both its width and its height are above
+                    // zero. Whichever dimension arrives second decides the flag, so the flag is
+                    // re-evaluated on both the width and the height reply.
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue( Functions.BoolToInt ( MONITORING_PRESET_WIDTH_FB[ DATA1 + 1 ] .Value > 0 )) && Functions.TestForTrue( Functions.BoolToInt ( MONITORING_PRESET_HEIGHT_FB[ DATA1 + 1 ] .Value > 0 )) )) )  ) 
+                        { 
+                        __context__.SourceCodeLine = 143;
+                        MONITORING_PRESET_AVAILABLE_FB [ (DATA1 + 1) ]  .Value = (ushort) ( 1 ) ; 
+                        } 
                 
-                else 
-                    {
-                    __context__.SourceCodeLine = 145;
-                    MONITORING_PRESET_AVAILABLE_FB [ (DATA1 + 1) ]  .Value = (ushort) ( 0 ) ; 
-                    }
+                    else 
+                        {
+                        __context__.SourceCodeLine = 145;
+                        MONITORING_PRESET_AVAILABLE_FB [ (DATA1 + 1) ]  .Value = (ushort) ( 0 ) ; 
+                        }
+                    } 
                 
                 } 
             
@@ -220,19 +223,22 @@ namespace UserModule_LIVECORE_MONITORING_V3_00
                     __context__.SourceCodeLine = 152;
                     DATA2 = (ushort) ( Functions.Atoi( STRING_TO_PARSE ) ) ; 
                     __context__.SourceCodeLine = 153;
-                    MONITORING_PRESET_HEIGHT_FB [ (DATA1 + 1) ]  .Value = (ushort) ( DATA2 ) ; 
-                    __context__.SourceCodeLine = 154;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue( Functions.BoolToInt ( MONITORING_PRESET_WIDTH_FB[ DATA1 + 1 ] .Value > 0 )) && Functions.TestForTrue( Functions.BoolToInt ( MONITORING_PRESET_HEIGHT_FB[ DATA1 + 1 ] .Value > 0 )) )) )  ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( DATA1 < 8 ))  ) ) 
                         { 
-                        __context__.SourceCodeLine = 155;
-                        MONITORING_PRESET_AVAILABLE_FB [ (DATA1 + 1) ]  .Value = (ushort) ( 1 ) ; 
-                        } 
+                        MONITORING_PRESET_HEIGHT_FB [ (DATA1 + 1) ]  .Value = (ushort) ( DATA2 ) ; 
+                        __context__.SourceCodeLine = 154;
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue( Functions.BoolToInt ( MONITORING_PRESET_WIDTH_FB[ DATA1 + 1 ] .Value > 0 )) && Functions.TestForTrue( Functions.BoolToInt ( MONITORING_PRESET_HEIGHT_FB[ DATA1 + 1 ] .Value > 0 )) )) )  ) 
+                            { 
+                            __context__.SourceCodeLine = 155;
+                            MONITORING_PRESET_AVAILABLE_FB [ (DATA1 + 1) ]  .Value = (ushort) ( 1 ) ; 
+                            } 
                     
-                    else 
-                        {
-                        __context__.SourceCodeLine = 157;
-                        MONITORING_PRESET_AVAILABLE_FB [ (DATA1 + 1) ]  .Value = (ushort) ( 0 ) ; 
-                        }
+                        else 
+                            {
+                            __context__.SourceCodeLine = 157;
+                            MONITORING_PRESET_AVAILABLE_FB [ (DATA1 + 1) ]  .Value = (ushort) ( 0 ) ; 
+                            }
+                        } 
                     
                     } 
                 
@@ -253,7 +259,10 @@ namespace UserModule_LIVECORE_MONITORING_V3_00
                         __context__.SourceCodeLine = 164;
                         DATA2 = (ushort) ( Functions.Atoi( STRING_TO_PARSE ) ) ; 
                         __context__.SourceCodeLine = 165;
-                        MONITORING_PRESET_MAX_WIDGET_FB [ (DATA1 + 1) ]  .Value = (ushort) ( DATA2 ) ; 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( DATA1 < 8 ))  ) ) 
+                            { 
+                            MONITORING_PRESET_MAX_WIDGET_FB [ (DATA1 + 1) ]  .Value = (ushort) ( DATA2 ) ; 
+                            } 
                         } 
                     
                     else 
@@ -352,7 +361,7 @@ namespace UserModule_LIVECORE_MONITORING_V3_00
                                     // The MLces reply reads "<machine>,<widget>,<source>", and
                                     // both the widget and the source are 0-based. For example,
                                     // "1,2,5" for machine 1 sets WIDGET_SOURCE_FB[3] to 6. A
-                                    // widget index of 12 or more points past the twelve elements.
+                                    // widget index of 12 or more has no element and is dropped.
                                     if ( Functions.TestForTrue  ( ( Functions.Find( "MLces" , STRING_TO_PARSE ))  ) ) 
                                         { 
                                         __context__.SourceCodeLine = 205;
@@ -368,7 +377,7 @@ namespace UserModule_LIVECORE_MONITORING_V3_00
                                         __context__.SourceCodeLine = 210;
                                         DATA3 = (ushort) ( Functions.Atoi( STRING_TO_PARSE ) ) ; 
                                         __context__.SourceCodeLine = 211;
-                                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt (DATA1 == NUM_MACHINE.Value))  ) ) 
+                                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue( Functions.BoolToInt (DATA1 == NUM_MACHINE.Value)) && Functions.TestForTrue( Functions.BoolToInt ( DATA2 < 12 )) ))  ) ) 
                                             {
                                             __context__.SourceCodeLine = 212;
                                             WIDGET_SOURCE_FB [ (DATA2 + 1) ]  .Value = (ushort) ( (DATA3 + 1) ) ; 
