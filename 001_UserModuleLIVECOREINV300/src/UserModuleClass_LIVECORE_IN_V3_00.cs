@@ -674,6 +674,8 @@ namespace UserModule_LIVECORE_IN_V3_00
                         { 
                         __context__.SourceCodeLine = 591;
                         ASKED_INPUT = (ushort) ( (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) - 1) ) ; 
+                        // A plug number above 5 matches no branch below and stays unavailable.
+                        PLUG_SEL_AVAILABILITY = (ushort) ( 0 ) ; 
                         __context__.SourceCodeLine = 592;
                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt( IN_PLUG_SELECT[ __iPlugSel_Index__] .UshortValue ==0 ))  ) ) 
                             {
