@@ -666,9 +666,6 @@ namespace UserModule_LIVECORE_IN_V3_00
             try
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
-                    // This is the 1-based join index, used to read the analog value. ASKED_INPUT
-                    // below is the same index minus 1.
-                    uint __iPlugSel_Index__ = (uint) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) );
                 	__context__.SourceCodeLine = 589;
                     if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( MODULE_READY == 1 ))  ) ) 
                         { 
@@ -677,7 +674,7 @@ namespace UserModule_LIVECORE_IN_V3_00
                         // A plug number above 5 matches no branch below and stays unavailable.
                         PLUG_SEL_AVAILABILITY = (ushort) ( 0 ) ; 
                         __context__.SourceCodeLine = 592;
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt( IN_PLUG_SELECT[ __iPlugSel_Index__] .UshortValue ==0 ))  ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt( IN_PLUG_SELECT[ ASKED_INPUT + 1] .UshortValue ==0 ))  ) ) 
                             {
                             __context__.SourceCodeLine = 594;
                             PLUG_SEL_AVAILABILITY = (ushort) ( IN_PLUG0_AVAILABLE_FB[ ASKED_INPUT + 1] .Value ) ; 
@@ -686,7 +683,7 @@ namespace UserModule_LIVECORE_IN_V3_00
                         else 
                             { 
                             __context__.SourceCodeLine = 595;
-                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt( IN_PLUG_SELECT[ __iPlugSel_Index__] .UshortValue ==1 ))  ) ) 
+                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt( IN_PLUG_SELECT[ ASKED_INPUT + 1] .UshortValue ==1 ))  ) ) 
                                 {
                                 __context__.SourceCodeLine = 595;
                                 PLUG_SEL_AVAILABILITY = (ushort) ( IN_PLUG1_AVAILABLE_FB[ ASKED_INPUT + 1] .Value ) ; 
@@ -695,7 +692,7 @@ namespace UserModule_LIVECORE_IN_V3_00
                             else 
                                 { 
                                 __context__.SourceCodeLine = 596;
-                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt( IN_PLUG_SELECT[ __iPlugSel_Index__] .UshortValue ==2 ))  ) ) 
+                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt( IN_PLUG_SELECT[ ASKED_INPUT + 1] .UshortValue ==2 ))  ) ) 
                                     {
                                     __context__.SourceCodeLine = 596;
                                     PLUG_SEL_AVAILABILITY = (ushort) ( IN_PLUG2_AVAILABLE_FB[ ASKED_INPUT + 1] .Value ) ; 
@@ -704,7 +701,7 @@ namespace UserModule_LIVECORE_IN_V3_00
                                 else 
                                     { 
                                     __context__.SourceCodeLine = 597;
-                                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt( IN_PLUG_SELECT[ __iPlugSel_Index__] .UshortValue ==3 ))  ) ) 
+                                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt( IN_PLUG_SELECT[ ASKED_INPUT + 1] .UshortValue ==3 ))  ) ) 
                                         {
                                         __context__.SourceCodeLine = 597;
                                         PLUG_SEL_AVAILABILITY = (ushort) ( IN_PLUG3_AVAILABLE_FB[ ASKED_INPUT + 1] .Value ) ; 
@@ -713,7 +710,7 @@ namespace UserModule_LIVECORE_IN_V3_00
                                     else 
                                         { 
                                         __context__.SourceCodeLine = 598;
-                                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt( IN_PLUG_SELECT[ __iPlugSel_Index__] .UshortValue ==4 ))  ) ) 
+                                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt( IN_PLUG_SELECT[ ASKED_INPUT + 1] .UshortValue ==4 ))  ) ) 
                                             {
                                             __context__.SourceCodeLine = 598;
                                             PLUG_SEL_AVAILABILITY = (ushort) ( IN_PLUG4_AVAILABLE_FB[ ASKED_INPUT + 1] .Value ) ; 
@@ -722,7 +719,7 @@ namespace UserModule_LIVECORE_IN_V3_00
                                         else 
                                             { 
                                             __context__.SourceCodeLine = 599;
-                                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt( IN_PLUG_SELECT[ __iPlugSel_Index__] .UshortValue ==5 ))  ) ) 
+                                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt( IN_PLUG_SELECT[ ASKED_INPUT + 1] .UshortValue ==5 ))  ) ) 
                                                 {
                                                 __context__.SourceCodeLine = 599;
                                                 PLUG_SEL_AVAILABILITY = (ushort) ( IN_PLUG5_AVAILABLE_FB[ ASKED_INPUT + 1] .Value ) ; 
@@ -744,7 +741,7 @@ namespace UserModule_LIVECORE_IN_V3_00
                             __context__.SourceCodeLine = 604;
                             // The selected connector number is placed between the comma and the
                             // code, for example "3,2INplg\n" selects connector 2 on input 3.
-                            TO_LIVECORE [ 1]  .UpdateValue ( Functions.ItoA (  (int) ( ASKED_INPUT ) ) + "," + Functions.ItoA (  (int) ( IN_PLUG_SELECT[ __iPlugSel_Index__] .UshortValue ) ) + "INplg" + Functions.Chr ( 10 )  ) ; 
+                            TO_LIVECORE [ 1]  .UpdateValue ( Functions.ItoA (  (int) ( ASKED_INPUT ) ) + "," + Functions.ItoA (  (int) ( IN_PLUG_SELECT[ ASKED_INPUT + 1] .UshortValue ) ) + "INplg" + Functions.Chr ( 10 )  ) ; 
                             } 
                         
                         else 
