@@ -4,7 +4,6 @@ using Crestron.Logos.SplusObjects;
 using Crestron.SimplSharp;
 using Crestron.SimplSharp.CrestronIO;
 using Crestron.SimplSharp.Reflection;
-using UserModule_LIVECORE_MONITORING_V3_00;
 
 namespace UserModule_LIVECORE_MONITORING_V3_00
 {
@@ -298,7 +297,7 @@ namespace UserModule_LIVECORE_MONITORING_V3_00
                                 // 1-based number used by MONITORING_PRESET_SET.
                                 MONITORING_PRESET_FB.Value = (ushort) ( (DATA1 + 1) ) ; 
                                 __context__.SourceCodeLine = 179;
-                                MONITORING_PRESET_LOADING_FB  .Value = (int) ( DATA3 ) ; 
+                                MONITORING_PRESET_LOADING_FB  .Value = (ushort) ( DATA3 ) ; 
                                 }
                             
                             } 
@@ -323,9 +322,9 @@ namespace UserModule_LIVECORE_MONITORING_V3_00
                                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt (DATA1 == NUM_MACHINE.Value))  ) ) 
                                     { 
                                     __context__.SourceCodeLine = 190;
-                                    FULL_SCREEN_FB.Value = (int) ( DATA2 ) ; 
+                                    FULL_SCREEN_FB.Value = (ushort) ( DATA2 ) ; 
                                     __context__.SourceCodeLine = 191;
-                                    MOSAIC_SCREEN_FB.Value = (int) ( (ushort) ( Functions.Not( FULL_SCREEN_FB  .Value ) ) ) ; 
+                                    MOSAIC_SCREEN_FB.Value = (ushort) ( Functions.Not( FULL_SCREEN_FB  .Value ) ) ; 
                                     }
                                 
                                 } 
@@ -405,7 +404,7 @@ namespace UserModule_LIVECORE_MONITORING_V3_00
                                             if ( Functions.TestForTrue  ( ( Functions.BoolToInt (DATA1 == NUM_MACHINE.Value))  ) ) 
                                                 {
                                                 __context__.SourceCodeLine = 221;
-                                                MONITORING_HDCP_STATE_FB [ 1]  .Value = (int) ( DATA2 ) ; 
+                                                MONITORING_HDCP_STATE_FB [ 1]  .Value = (ushort) ( DATA2 ) ; 
                                                 }
                                             
                                             }
@@ -504,7 +503,7 @@ private object MONITORING_PRESET_SET_OnChange_3(object __EventInfo__)
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt( MODULE_READY == 1 ))  ) ) 
                 {
                 __context__.SourceCodeLine = 283;
-                if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.TestForTrue( Functions.BoolToInt( Functions.TestForTrue( Functions.BoolToInt( MONITORING_PRESET_SET  .UshortValue >= 1 )) && Functions.TestForTrue( Functions.BoolToInt( MONITORING_PRESET_SET  .UshortValue <= 8 )) )) && Functions.TestForTrue( Functions.BoolToInt( MONITORING_PRESET_AVAILABLE_FB[ (int)( MONITORING_PRESET_SET  .UshortValue ) ] .Value == 1 )) )) )  ) 
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.TestForTrue( Functions.BoolToInt( Functions.TestForTrue( Functions.BoolToInt( MONITORING_PRESET_SET  .UshortValue >= 1 )) && Functions.TestForTrue( Functions.BoolToInt( MONITORING_PRESET_SET  .UshortValue <= 8 )) )) && Functions.TestForTrue( Functions.BoolToInt( MONITORING_PRESET_AVAILABLE_FB[ MONITORING_PRESET_SET  .UshortValue ] .Value == 1 )) )) )  ) 
                     {
                     __context__.SourceCodeLine = 284;
                     // The preset is sent as 0-based. For example, preset 3 on machine 1 sends
@@ -783,7 +782,7 @@ private object FROM_LIVECORE_OnChange_6(object __EventInfo__)
             WIDGET_SOURCE_SET[i+1].OnAnalogChange.Add( new InputChangeHandlerWrapper( WIDGET_SOURCE_SET_OnChange_5, false ) );
             
         for( uint i = 0; i < 1; i++ )
-            ((Crestron.Logos.SplusObjects.StringInput)FROM_LIVECORE[i+1]).OnSerialChange.Add( new InputChangeHandlerWrapper( FROM_LIVECORE_OnChange_6, false ) );
+            FROM_LIVECORE[i+1].OnSerialChange.Add( new InputChangeHandlerWrapper( FROM_LIVECORE_OnChange_6, false ) );
             
         _SplusNVRAM.PopulateCustomAttributeList( true );
         
