@@ -1284,7 +1284,8 @@ namespace UserModule_LIVECORE_SCREEN_V3_00
                 
                 __context__.SourceCodeLine = 555;
                 // If a parse is already running, the event returns at once. The running TRAITE_RX
-                // loop picks up the new bytes because it keeps going until FROM_LIVECORE is empty.
+                // loop picks up the new bytes because it keeps going while FROM_LIVECORE holds a whole
+                // line.
                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( TRAITE_BUFFER_IN_PROGRESS == 0 ))  ) ) 
                     {
                     __context__.SourceCodeLine = 556;
@@ -2466,7 +2467,7 @@ namespace UserModule_LIVECORE_SCREEN_V3_00
         REFRESH_ALL.OnDigitalPush.Add( new InputChangeHandlerWrapper( REFRESH_ALL_OnPush_0, false ) );
         REFRESH_SCREEN_PB.OnDigitalPush.Add( new InputChangeHandlerWrapper( REFRESH_SCREEN_PB_OnPush_1, false ) );
         for( uint i = 0; i < 1; i++ )
-            ((Crestron.Logos.SplusObjects.StringInput)FROM_LIVECORE[i+1]).OnSerialChange.Add( new InputChangeHandlerWrapper( FROM_LIVECORE_OnChange_2, false ) );
+            FROM_LIVECORE[i+1].OnSerialChange.Add( new InputChangeHandlerWrapper( FROM_LIVECORE_OnChange_2, false ) );
         
         for( uint i = 0; i < 24; i++ )
             CHECK_LAYER_INFOS_PB[i+1].OnDigitalPush.Add( new InputChangeHandlerWrapper( CHECK_LAYER_INFOS_PB_OnPush_3, false ) );
