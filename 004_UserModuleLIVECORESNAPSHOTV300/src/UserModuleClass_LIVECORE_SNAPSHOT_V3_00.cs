@@ -73,7 +73,7 @@ namespace UserModule_LIVECORE_SNAPSHOT_V3_00
         
         
         //*******************************************************
-        #region publics of class  
+        #region variables
         DigitalInput REFRESH_ALL;
         InOutArray<AnalogInput> PREVIEW_SCREEN0_LAYER_SOURCE_FB;
         InOutArray<AnalogInput> PREVIEW_SCREEN1_LAYER_SOURCE_FB;
@@ -142,7 +142,7 @@ namespace UserModule_LIVECORE_SNAPSHOT_V3_00
         
         
         //*******************************************************
-        #region local variables
+        #region event handlers
         
         object REFRESH_ALL_OnPush_0 ( Object __EventInfo__ ) // handles event
             { 
@@ -163,8 +163,8 @@ namespace UserModule_LIVECORE_SNAPSHOT_V3_00
                 __context__.SourceCodeLine = 149;
                 ushort __FN_FOREND_VAL__1 = (ushort)(24); 
                 ushort __FN_FORSTART_VAL__1 = (ushort) (1);
-                int __FN_FOREND_STEP__1 = (int)(1); 
-                for ( REFRESH_ALL_COUNT  = __FN_FORSTART_VAL__1; (__FN_FOREND_STEP__1 > 0)  ? ( (REFRESH_ALL_COUNT  >= __FN_FORSTART_VAL__1) && (REFRESH_ALL_COUNT  <= __FN_FOREND_VAL__1) ) : ( (REFRESH_ALL_COUNT  <= __FN_FORSTART_VAL__1) && (REFRESH_ALL_COUNT  >= __FN_FOREND_VAL__1) ) ; REFRESH_ALL_COUNT  += (ushort)__FN_FOREND_STEP__1) 
+                int __FN_FORSTEP_VAL__1 = (int)(1); 
+                for ( REFRESH_ALL_COUNT  = __FN_FORSTART_VAL__1; (__FN_FORSTEP_VAL__1 > 0)  ? ( (REFRESH_ALL_COUNT  >= __FN_FORSTART_VAL__1) && (REFRESH_ALL_COUNT  <= __FN_FOREND_VAL__1) ) : ( (REFRESH_ALL_COUNT  <= __FN_FORSTART_VAL__1) && (REFRESH_ALL_COUNT  >= __FN_FOREND_VAL__1) ) ; REFRESH_ALL_COUNT  += (ushort)__FN_FORSTEP_VAL__1) 
                     { 
                     __context__.SourceCodeLine = 151;
                     SOURCE_URL [ REFRESH_ALL_COUNT ]  .UpdateValue ( "http://" + (CrestronString)ADRESSE_IP + "/assets/Snapshots/capture_in_" + Functions.ItoA (  (int) ( REFRESH_ALL_COUNT ) )
@@ -180,10 +180,10 @@ namespace UserModule_LIVECORE_SNAPSHOT_V3_00
                 __context__.SourceCodeLine = 154;
                 ushort __FN_FOREND_VAL__2 = (ushort)(32); 
                 ushort __FN_FORSTART_VAL__2 = (ushort) (25);
-                int __FN_FOREND_STEP__2 = (int)(1); 
+                int __FN_FORSTEP_VAL__2 = (int)(1); 
                 // Sources 25 to 32 are frame stills, numbered from 1 in the file name: source 25
                 // becomes capture_fr_1.bmp and source 32 becomes capture_fr_8.bmp.
-                for ( REFRESH_ALL_COUNT  = __FN_FORSTART_VAL__2; (__FN_FOREND_STEP__2 > 0)  ? ( (REFRESH_ALL_COUNT  >= __FN_FORSTART_VAL__2) && (REFRESH_ALL_COUNT  <= __FN_FOREND_VAL__2) ) : ( (REFRESH_ALL_COUNT  <= __FN_FORSTART_VAL__2) && (REFRESH_ALL_COUNT  >= __FN_FOREND_VAL__2) ) ; REFRESH_ALL_COUNT  += (ushort)__FN_FOREND_STEP__2) 
+                for ( REFRESH_ALL_COUNT  = __FN_FORSTART_VAL__2; (__FN_FORSTEP_VAL__2 > 0)  ? ( (REFRESH_ALL_COUNT  >= __FN_FORSTART_VAL__2) && (REFRESH_ALL_COUNT  <= __FN_FOREND_VAL__2) ) : ( (REFRESH_ALL_COUNT  <= __FN_FORSTART_VAL__2) && (REFRESH_ALL_COUNT  >= __FN_FOREND_VAL__2) ) ; REFRESH_ALL_COUNT  += (ushort)__FN_FORSTEP_VAL__2) 
                     { 
                     __context__.SourceCodeLine = 156;
                     SOURCE_URL [ REFRESH_ALL_COUNT ]  .UpdateValue ( "http://" + (CrestronString)ADRESSE_IP + "/assets/Stills/thumbnails/capture_fr_" + Functions.ItoA (  (int) ( (REFRESH_ALL_COUNT - 24) ) )
@@ -197,10 +197,10 @@ namespace UserModule_LIVECORE_SNAPSHOT_V3_00
                 __context__.SourceCodeLine = 159;
                 ushort __FN_FOREND_VAL__3 = (ushort)(40); 
                 ushort __FN_FORSTART_VAL__3 = (ushort) (33);
-                int __FN_FOREND_STEP__3 = (int)(1); 
+                int __FN_FORSTEP_VAL__3 = (int)(1); 
                 // Sources 33 to 40 are logo stills: source 33 becomes capture_lg_1.bmp and source
                 // 40 becomes capture_lg_8.bmp.
-                for ( REFRESH_ALL_COUNT  = __FN_FORSTART_VAL__3; (__FN_FOREND_STEP__3 > 0)  ? ( (REFRESH_ALL_COUNT  >= __FN_FORSTART_VAL__3) && (REFRESH_ALL_COUNT  <= __FN_FOREND_VAL__3) ) : ( (REFRESH_ALL_COUNT  <= __FN_FORSTART_VAL__3) && (REFRESH_ALL_COUNT  >= __FN_FOREND_VAL__3) ) ; REFRESH_ALL_COUNT  += (ushort)__FN_FOREND_STEP__3) 
+                for ( REFRESH_ALL_COUNT  = __FN_FORSTART_VAL__3; (__FN_FORSTEP_VAL__3 > 0)  ? ( (REFRESH_ALL_COUNT  >= __FN_FORSTART_VAL__3) && (REFRESH_ALL_COUNT  <= __FN_FOREND_VAL__3) ) : ( (REFRESH_ALL_COUNT  <= __FN_FORSTART_VAL__3) && (REFRESH_ALL_COUNT  >= __FN_FOREND_VAL__3) ) ; REFRESH_ALL_COUNT  += (ushort)__FN_FORSTEP_VAL__3) 
                     { 
                     __context__.SourceCodeLine = 161;
                     SOURCE_URL [ REFRESH_ALL_COUNT ]  .UpdateValue ( "http://" + (CrestronString)ADRESSE_IP + "/assets/Stills/thumbnails/capture_lg_" + Functions.ItoA (  (int) ( (REFRESH_ALL_COUNT - 32) ) )
@@ -218,13 +218,13 @@ namespace UserModule_LIVECORE_SNAPSHOT_V3_00
                 __context__.SourceCodeLine = 168;
                 ushort __FN_FOREND_VAL__4 = (ushort)(24); 
                 ushort __FN_FORSTART_VAL__4 = (ushort) (1);
-                int __FN_FOREND_STEP__4 = (int)(1); 
+                int __FN_FORSTEP_VAL__4 = (int)(1); 
                 // Pass 1 to 24 is the layer index. Each pass sets that layer on all 8 preview
                 // screens, then on all 8 main screens. A feedback value of 0 maps to the empty
                 // image. Any other value is used directly as a SOURCE_URL index, so it must be
                 // between 1 and 41. Anything higher is outside the 42-entry array, and the
                 // exception ends the refresh, so MODULE_READY stays 0.
-                for ( REFRESH_ALL_COUNT  = __FN_FORSTART_VAL__4; (__FN_FOREND_STEP__4 > 0)  ? ( (REFRESH_ALL_COUNT  >= __FN_FORSTART_VAL__4) && (REFRESH_ALL_COUNT  <= __FN_FOREND_VAL__4) ) : ( (REFRESH_ALL_COUNT  <= __FN_FORSTART_VAL__4) && (REFRESH_ALL_COUNT  >= __FN_FOREND_VAL__4) ) ; REFRESH_ALL_COUNT  += (ushort)__FN_FOREND_STEP__4) 
+                for ( REFRESH_ALL_COUNT  = __FN_FORSTART_VAL__4; (__FN_FORSTEP_VAL__4 > 0)  ? ( (REFRESH_ALL_COUNT  >= __FN_FORSTART_VAL__4) && (REFRESH_ALL_COUNT  <= __FN_FOREND_VAL__4) ) : ( (REFRESH_ALL_COUNT  <= __FN_FORSTART_VAL__4) && (REFRESH_ALL_COUNT  >= __FN_FOREND_VAL__4) ) ; REFRESH_ALL_COUNT  += (ushort)__FN_FORSTEP_VAL__4) 
                     { 
                     __context__.SourceCodeLine = 170;
                     if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( PREVIEW_SCREEN0_LAYER_SOURCE_FB[ REFRESH_ALL_COUNT ] .UshortValue == 0 ))  ) ) 
