@@ -1101,7 +1101,7 @@ namespace UserModule_LIVECORE_FRAME_LOGO_V3_00
             {
                 // Incoming device replies are buffered up to 5000 characters before TRAITE_RX
                 // consumes them.
-                FROM_LIVECORE[i+1] = new BufferInput( FROM_LIVECORE__AnalogSerialInput__ + i, 0, 5000, this );
+                FROM_LIVECORE[i+1] = new BufferInput( FROM_LIVECORE__AnalogSerialInput__ + i, FROM_LIVECORE__AnalogSerialInput__, 5000, this );
                 m_StringInputList.Add( FROM_LIVECORE__AnalogSerialInput__ + i, FROM_LIVECORE[i+1] );
             }
             
