@@ -504,11 +504,11 @@ namespace UserModule_LIVECORE_FRAME_LOGO_V3_00
                                             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( DATA3 == 1 ))  ) ) 
                                                 { 
                                                 __context__.SourceCodeLine = 279;
-                                                MEM_FRAME_NAME [ ((int)DATA1) ]  .UpdateValue ( "No label"  ) ; 
+                                                MEM_FRAME_NAME [ DATA1 ]  .UpdateValue ( "No label"  ) ; 
                                                 __context__.SourceCodeLine = 280;
-                                                FRAME_NAME_FB [ ((int)DATA1) ]  .UpdateValue ( MEM_FRAME_NAME [ ((int)DATA1) ]  ) ; 
+                                                FRAME_NAME_FB [ DATA1 ]  .UpdateValue ( MEM_FRAME_NAME [ DATA1 ]  ) ; 
                                                 __context__.SourceCodeLine = 281;
-                                                MEM_FRAME_NAME_VALIDITY [ ((int)DATA1) ]  = (ushort) ( 0 ) ; 
+                                                MEM_FRAME_NAME_VALIDITY [ DATA1 ]  = (ushort) ( 0 ) ; 
                                                 } 
                                             
                                             else 
@@ -519,14 +519,14 @@ namespace UserModule_LIVECORE_FRAME_LOGO_V3_00
                                                 // For example, "ABCD" with the end at DATA3 = 3
                                                 // gives "AB" followed by CR. This happens only when
                                                 // the first character has started a valid name.
-                                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( MEM_FRAME_NAME_VALIDITY [ ((int)DATA1) ]  == 1 ))  ) ) 
+                                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( MEM_FRAME_NAME_VALIDITY [ DATA1 ]  == 1 ))  ) ) 
                                                     { 
                                                     __context__.SourceCodeLine = 287;
-                                                    LEFT_PART_NAME  .UpdateValue ( Functions.Left ( MEM_FRAME_NAME [ ((int)DATA1) ]  ,  (int) ( (DATA3 - 1) ) )  ) ; 
+                                                    LEFT_PART_NAME  .UpdateValue ( Functions.Left ( MEM_FRAME_NAME [ DATA1 ]  ,  (int) ( (DATA3 - 1) ) )  ) ; 
                                                     __context__.SourceCodeLine = 288;
-                                                    MEM_FRAME_NAME [ ((int)DATA1) ]  .UpdateValue ( LEFT_PART_NAME + "\x0D"  ) ; 
+                                                    MEM_FRAME_NAME [ DATA1 ]  .UpdateValue ( LEFT_PART_NAME + "\x0D"  ) ; 
                                                     __context__.SourceCodeLine = 289;
-                                                    FRAME_NAME_FB [ ((int)DATA1) ]  .UpdateValue ( MEM_FRAME_NAME [ ((int)DATA1) ]  ) ; 
+                                                    FRAME_NAME_FB [ DATA1 ]  .UpdateValue ( MEM_FRAME_NAME [ DATA1 ]  ) ; 
                                                     } 
                                                 
                                                 }
@@ -543,17 +543,17 @@ namespace UserModule_LIVECORE_FRAME_LOGO_V3_00
                                             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( DATA3 == 1 ))  ) ) 
                                                 { 
                                                 __context__.SourceCodeLine = 297;
-                                                MEM_FRAME_NAME [ ((int)DATA1) ]  .UpdateValue ( Functions.Chr (  (int) ( DATA4 ) )  ) ; 
+                                                MEM_FRAME_NAME [ DATA1 ]  .UpdateValue ( Functions.Chr (  (int) ( DATA4 ) )  ) ; 
                                                 __context__.SourceCodeLine = 298;
-                                                FRAME_NAME_FB [ ((int)DATA1) ]  .UpdateValue ( MEM_FRAME_NAME [ ((int)DATA1) ]  ) ; 
+                                                FRAME_NAME_FB [ DATA1 ]  .UpdateValue ( MEM_FRAME_NAME [ DATA1 ]  ) ; 
                                                 __context__.SourceCodeLine = 299;
-                                                MEM_FRAME_NAME_VALIDITY [ ((int)DATA1) ]  = (ushort) ( 1 ) ; 
+                                                MEM_FRAME_NAME_VALIDITY [ DATA1 ]  = (ushort) ( 1 ) ; 
                                                 } 
                                             
                                             else 
                                                 {
                                                 __context__.SourceCodeLine = 303;
-                                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( MEM_FRAME_NAME_VALIDITY [ ((int)DATA1) ]  == 1 ))  ) ) 
+                                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( MEM_FRAME_NAME_VALIDITY [ DATA1 ]  == 1 ))  ) ) 
                                                     { 
                                                     __context__.SourceCodeLine = 305;
                                                     // Splices the character into its position and keeps
@@ -562,13 +562,13 @@ namespace UserModule_LIVECORE_FRAME_LOGO_V3_00
                                                     // "X", then Mid from 3 = "C", which makes "AXC".
                                                     // When replies come in position order, this appends
                                                     // at the end.
-                                                    LEFT_PART_NAME  .UpdateValue ( Functions.Left ( MEM_FRAME_NAME [ ((int)DATA1) ]  ,  (int) ( (DATA3 - 1) ) )  ) ; 
+                                                    LEFT_PART_NAME  .UpdateValue ( Functions.Left ( MEM_FRAME_NAME [ DATA1 ]  ,  (int) ( (DATA3 - 1) ) )  ) ; 
                                                     __context__.SourceCodeLine = 306;
-                                                    RIGHT_PART_NAME  .UpdateValue ( Functions.Mid ( MEM_FRAME_NAME [ ((int)DATA1) ]  ,  (int) ( (DATA3 + 1) ) ,  (int) ( 16 ) )  ) ; 
+                                                    RIGHT_PART_NAME  .UpdateValue ( Functions.Mid ( MEM_FRAME_NAME [ DATA1 ]  ,  (int) ( (DATA3 + 1) ) ,  (int) ( 16 ) )  ) ; 
                                                     __context__.SourceCodeLine = 307;
-                                                    MEM_FRAME_NAME [ ((int)DATA1) ]  .UpdateValue ( LEFT_PART_NAME + Functions.Chr (  (int) ( DATA4 ) ) + RIGHT_PART_NAME  ) ; 
+                                                    MEM_FRAME_NAME [ DATA1 ]  .UpdateValue ( LEFT_PART_NAME + Functions.Chr (  (int) ( DATA4 ) ) + RIGHT_PART_NAME  ) ; 
                                                     __context__.SourceCodeLine = 308;
-                                                    FRAME_NAME_FB [ ((int)DATA1) ]  .UpdateValue ( MEM_FRAME_NAME [ ((int)DATA1) ]  ) ; 
+                                                    FRAME_NAME_FB [ DATA1 ]  .UpdateValue ( MEM_FRAME_NAME [ DATA1 ]  ) ; 
                                                     } 
                                                 
                                                 }
@@ -606,24 +606,24 @@ namespace UserModule_LIVECORE_FRAME_LOGO_V3_00
                                                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( DATA3 == 1 ))  ) ) 
                                                     { 
                                                     __context__.SourceCodeLine = 326;
-                                                    MEM_LOGO_NAME [ ((int)DATA1) ]  .UpdateValue ( "No label"  ) ; 
+                                                    MEM_LOGO_NAME [ DATA1 ]  .UpdateValue ( "No label"  ) ; 
                                                     __context__.SourceCodeLine = 327;
-                                                    LOGO_NAME_FB [ ((int)DATA1) ]  .UpdateValue ( MEM_LOGO_NAME [ ((int)DATA1) ]  ) ; 
+                                                    LOGO_NAME_FB [ DATA1 ]  .UpdateValue ( MEM_LOGO_NAME [ DATA1 ]  ) ; 
                                                     __context__.SourceCodeLine = 328;
-                                                    MEM_LOGO_NAME_VALIDITY [ ((int)DATA1) ]  = (ushort) ( 0 ) ; 
+                                                    MEM_LOGO_NAME_VALIDITY [ DATA1 ]  = (ushort) ( 0 ) ; 
                                                     } 
                                                 
                                                 else 
                                                     {
                                                     __context__.SourceCodeLine = 332;
-                                                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( MEM_LOGO_NAME_VALIDITY [ ((int)DATA1) ]  == 1 ))  ) ) 
+                                                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( MEM_LOGO_NAME_VALIDITY [ DATA1 ]  == 1 ))  ) ) 
                                                         { 
                                                         __context__.SourceCodeLine = 334;
-                                                        LEFT_PART_NAME  .UpdateValue ( Functions.Left ( MEM_LOGO_NAME [ ((int)DATA1) ]  ,  (int) ( (DATA3 - 1) ) )  ) ; 
+                                                        LEFT_PART_NAME  .UpdateValue ( Functions.Left ( MEM_LOGO_NAME [ DATA1 ]  ,  (int) ( (DATA3 - 1) ) )  ) ; 
                                                         __context__.SourceCodeLine = 335;
-                                                        MEM_LOGO_NAME [ ((int)DATA1) ]  .UpdateValue ( LEFT_PART_NAME + "\x0D"  ) ; 
+                                                        MEM_LOGO_NAME [ DATA1 ]  .UpdateValue ( LEFT_PART_NAME + "\x0D"  ) ; 
                                                         __context__.SourceCodeLine = 336;
-                                                        LOGO_NAME_FB [ ((int)DATA1) ]  .UpdateValue ( MEM_LOGO_NAME [ ((int)DATA1) ]  ) ; 
+                                                        LOGO_NAME_FB [ DATA1 ]  .UpdateValue ( MEM_LOGO_NAME [ DATA1 ]  ) ; 
                                                         } 
                                                     
                                                     }
@@ -636,26 +636,26 @@ namespace UserModule_LIVECORE_FRAME_LOGO_V3_00
                                                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( DATA3 == 1 ))  ) ) 
                                                     { 
                                                     __context__.SourceCodeLine = 344;
-                                                    MEM_LOGO_NAME [ ((int)DATA1) ]  .UpdateValue ( Functions.Chr (  (int) ( DATA4 ) )  ) ; 
+                                                    MEM_LOGO_NAME [ DATA1 ]  .UpdateValue ( Functions.Chr (  (int) ( DATA4 ) )  ) ; 
                                                     __context__.SourceCodeLine = 345;
-                                                    LOGO_NAME_FB [ ((int)DATA1) ]  .UpdateValue ( MEM_LOGO_NAME [ ((int)DATA1) ]  ) ; 
+                                                    LOGO_NAME_FB [ DATA1 ]  .UpdateValue ( MEM_LOGO_NAME [ DATA1 ]  ) ; 
                                                     __context__.SourceCodeLine = 346;
-                                                    MEM_LOGO_NAME_VALIDITY [ ((int)DATA1) ]  = (ushort) ( 1 ) ; 
+                                                    MEM_LOGO_NAME_VALIDITY [ DATA1 ]  = (ushort) ( 1 ) ; 
                                                     } 
                                                 
                                                 else 
                                                     {
                                                     __context__.SourceCodeLine = 350;
-                                                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( MEM_LOGO_NAME_VALIDITY [ ((int)DATA1) ]  == 1 ))  ) ) 
+                                                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( MEM_LOGO_NAME_VALIDITY [ DATA1 ]  == 1 ))  ) ) 
                                                         { 
                                                         __context__.SourceCodeLine = 352;
-                                                        LEFT_PART_NAME  .UpdateValue ( Functions.Left ( MEM_LOGO_NAME [ ((int)DATA1) ]  ,  (int) ( (DATA3 - 1) ) )  ) ; 
+                                                        LEFT_PART_NAME  .UpdateValue ( Functions.Left ( MEM_LOGO_NAME [ DATA1 ]  ,  (int) ( (DATA3 - 1) ) )  ) ; 
                                                         __context__.SourceCodeLine = 353;
-                                                        RIGHT_PART_NAME  .UpdateValue ( Functions.Mid ( MEM_LOGO_NAME [ ((int)DATA1) ]  ,  (int) ( (DATA3 + 1) ) ,  (int) ( 16 ) )  ) ; 
+                                                        RIGHT_PART_NAME  .UpdateValue ( Functions.Mid ( MEM_LOGO_NAME [ DATA1 ]  ,  (int) ( (DATA3 + 1) ) ,  (int) ( 16 ) )  ) ; 
                                                         __context__.SourceCodeLine = 354;
-                                                        MEM_LOGO_NAME [ ((int)DATA1) ]  .UpdateValue ( LEFT_PART_NAME + Functions.Chr (  (int) ( DATA4 ) ) + RIGHT_PART_NAME  ) ; 
+                                                        MEM_LOGO_NAME [ DATA1 ]  .UpdateValue ( LEFT_PART_NAME + Functions.Chr (  (int) ( DATA4 ) ) + RIGHT_PART_NAME  ) ; 
                                                         __context__.SourceCodeLine = 355;
-                                                        LOGO_NAME_FB [ ((int)DATA1) ]  .UpdateValue ( MEM_LOGO_NAME [ ((int)DATA1) ]  ) ; 
+                                                        LOGO_NAME_FB [ DATA1 ]  .UpdateValue ( MEM_LOGO_NAME [ DATA1 ]  ) ; 
                                                         } 
                                                     
                                                     }
@@ -924,13 +924,13 @@ namespace UserModule_LIVECORE_FRAME_LOGO_V3_00
                 for ( REFRESH_ALL_COUNT  = __FN_FORSTART_VAL__1; (__FN_FORSTEP_VAL__1 > 0)  ? ( (REFRESH_ALL_COUNT >= __FN_FORSTART_VAL__1) && (REFRESH_ALL_COUNT <= __FN_FOREND_VAL__1) ) : ( (REFRESH_ALL_COUNT <= __FN_FORSTART_VAL__1) && (REFRESH_ALL_COUNT >= __FN_FOREND_VAL__1) ) ; REFRESH_ALL_COUNT  += (ushort)__FN_FORSTEP_VAL__1) 
                     { 
                     __context__.SourceCodeLine = 454;
-                    MEM_FRAME_NAME_VALIDITY [ ((int)REFRESH_ALL_COUNT) ]  = (ushort) ( 0 ) ; 
+                    MEM_FRAME_NAME_VALIDITY [ REFRESH_ALL_COUNT ]  = (ushort) ( 0 ) ; 
                     __context__.SourceCodeLine = 455;
-                    MEM_LOGO_NAME_VALIDITY [ ((int)REFRESH_ALL_COUNT) ]  = (ushort) ( 0 ) ; 
+                    MEM_LOGO_NAME_VALIDITY [ REFRESH_ALL_COUNT ]  = (ushort) ( 0 ) ; 
                     __context__.SourceCodeLine = 456;
-                    MEM_FRAME_NAME [ ((int)REFRESH_ALL_COUNT) ]  .UpdateValue ( ""  ) ; 
+                    MEM_FRAME_NAME [ REFRESH_ALL_COUNT ]  .UpdateValue ( ""  ) ; 
                     __context__.SourceCodeLine = 457;
-                    MEM_LOGO_NAME [ ((int)REFRESH_ALL_COUNT) ]  .UpdateValue ( ""  ) ; 
+                    MEM_LOGO_NAME [ REFRESH_ALL_COUNT ]  .UpdateValue ( ""  ) ; 
                     __context__.SourceCodeLine = 452;
                     } 
                 
