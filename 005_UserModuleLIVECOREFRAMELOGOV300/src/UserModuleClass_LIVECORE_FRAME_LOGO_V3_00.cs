@@ -125,7 +125,7 @@ namespace UserModule_LIVECORE_FRAME_LOGO_V3_00
             
             }
             
-        private void GET_FRAME_INFOS2 (  SplusExecutionContext __context__, ushort NUM ) 
+        private void GET_FRAME_SIZE (  SplusExecutionContext __context__, ushort NUM ) 
             { 
             
             __context__.SourceCodeLine = 118;
@@ -139,11 +139,11 @@ namespace UserModule_LIVECORE_FRAME_LOGO_V3_00
             
             }
             
-        private void GET_LOGO_INFOS2 (  SplusExecutionContext __context__, ushort NUM ) 
+        private void GET_LOGO_SIZE (  SplusExecutionContext __context__, ushort NUM ) 
             { 
             
             __context__.SourceCodeLine = 125;
-            // Logo version of GET_FRAME_INFOS2. It starts a new batch in the same way.
+            // Logo version of GET_FRAME_SIZE. It starts a new batch in the same way.
             REFRESH_DATA_TO_SEND  .UpdateValue ( Functions.ItoA (  (int) ( NUM ) ) + "," + "RSdwi" + Functions.Chr (  (int) ( 10 ) )  ) ; 
             __context__.SourceCodeLine = 126;
             REFRESH_DATA_TO_SEND  .UpdateValue ( REFRESH_DATA_TO_SEND + Functions.ItoA (  (int) ( NUM ) ) + "," + "RSdhe" + Functions.Chr (  (int) ( 10 ) )  ) ; 
@@ -262,7 +262,7 @@ namespace UserModule_LIVECORE_FRAME_LOGO_V3_00
                         __context__.SourceCodeLine = 175;
                         FRAME_NAME_FB [ ( DATA1 + 1 )]  .UpdateValue ( ""  ) ; 
                         __context__.SourceCodeLine = 176;
-                        GET_FRAME_INFOS2 (  __context__ , (ushort)( DATA1 )) ; 
+                        GET_FRAME_SIZE (  __context__ , (ushort)( DATA1 )) ; 
                         __context__.SourceCodeLine = 177;
                         GET_FRAME_LABEL (  __context__ , (ushort)( DATA1 )) ; 
                         } 
@@ -304,7 +304,7 @@ namespace UserModule_LIVECORE_FRAME_LOGO_V3_00
                         __context__.SourceCodeLine = 197;
                         LOGO_NAME_FB [ ( DATA1 + 1 )]  .UpdateValue ( ""  ) ; 
                         __context__.SourceCodeLine = 198;
-                        GET_LOGO_INFOS2 (  __context__ , (ushort)( DATA1 )) ; 
+                        GET_LOGO_SIZE (  __context__ , (ushort)( DATA1 )) ; 
                         __context__.SourceCodeLine = 199;
                         GET_LOGO_LABEL (  __context__ , (ushort)( DATA1 )) ; 
                         } 
