@@ -694,10 +694,10 @@ namespace UserModule_LIVECORE_SCREEN_PRESET_V3_00
     object REFRESH_ALL_OnPush_0 ( Object __EventInfo__ )
     
         { 
-        SignalEventArgs __Params__ = (SignalEventArgs)__EventInfo__;
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
         try
         {
-            SplusExecutionContext __context__ = SplusThreadStartCode( __Params__);
+            SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArg__);
             
             __context__.SourceCodeLine = 473;
             MODULE_READY = (ushort) ( 0 ) ; 
@@ -779,7 +779,7 @@ namespace UserModule_LIVECORE_SCREEN_PRESET_V3_00
             
         }
         catch(Exception e) { ObjectCatchHandler(e); }
-        finally { ObjectFinallyHandler( __Params__ ); }
+        finally { ObjectFinallyHandler( __SignalEventArg__ ); }
         return this;
         
     }
@@ -787,10 +787,10 @@ namespace UserModule_LIVECORE_SCREEN_PRESET_V3_00
 private object MAIN_SCREEN_PRESET_SET_OnChange_1 ( Object __EventInfo__ )
 
     { 
-    SignalEventArgs __Params__ = (SignalEventArgs)__EventInfo__;
+    SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
     try
     {
-        SplusExecutionContext __context__ = SplusThreadStartCode( __Params__);
+        SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArg__);
         
         __context__.SourceCodeLine = 518;
         // Presets are numbered 1 to 144 at the input and sent 0-based. For example, an input of 5
@@ -818,7 +818,7 @@ private object MAIN_SCREEN_PRESET_SET_OnChange_1 ( Object __EventInfo__ )
         
     }
     catch(Exception e) { ObjectCatchHandler(e); }
-    finally { ObjectFinallyHandler( __Params__ ); }
+    finally { ObjectFinallyHandler( __SignalEventArg__ ); }
     return this;
     
 }
@@ -826,10 +826,10 @@ private object MAIN_SCREEN_PRESET_SET_OnChange_1 ( Object __EventInfo__ )
 private object PREVIEW_SCREEN_PRESET_SET_OnChange_2 ( Object __EventInfo__ )
 
     { 
-    SignalEventArgs __Params__ = (SignalEventArgs)__EventInfo__;
+    SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
     try
     {
-        SplusExecutionContext __context__ = SplusThreadStartCode( __Params__);
+        SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArg__);
         
         __context__.SourceCodeLine = 531;
         if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.TestForTrue( Functions.BoolToInt( Functions.TestForTrue( Functions.BoolToInt(  ( MODULE_READY == 1 ) )) && Functions.TestForTrue( Functions.BoolToInt(  ( PREVIEW_SCREEN_PRESET_SET  .UshortValue > 0 ) ) ) )) && Functions.TestForTrue( Functions.BoolToInt(  ( PREVIEW_SCREEN_PRESET_SET  .UshortValue < 145 ) ) ) ))) ) 
@@ -857,7 +857,7 @@ private object PREVIEW_SCREEN_PRESET_SET_OnChange_2 ( Object __EventInfo__ )
         
     }
     catch(Exception e) { ObjectCatchHandler(e); }
-    finally { ObjectFinallyHandler( __Params__ ); }
+    finally { ObjectFinallyHandler( __SignalEventArg__ ); }
     return this;
     
 }
@@ -865,10 +865,10 @@ private object PREVIEW_SCREEN_PRESET_SET_OnChange_2 ( Object __EventInfo__ )
 private object PREVIEW_SCREEN_PRESET_SET_TAKE_OnChange_3 ( Object __EventInfo__ )
 
     { 
-    SignalEventArgs __Params__ = (SignalEventArgs)__EventInfo__;
+    SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
     try
     {
-        SplusExecutionContext __context__ = SplusThreadStartCode( __Params__);
+        SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArg__);
         
         __context__.SourceCodeLine = 545;
         if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.TestForTrue( Functions.BoolToInt( Functions.TestForTrue( Functions.BoolToInt(  ( MODULE_READY == 1 ) )) && Functions.TestForTrue( Functions.BoolToInt(  ( PREVIEW_SCREEN_PRESET_SET_TAKE  .UshortValue > 0 ) ) ) )) && Functions.TestForTrue( Functions.BoolToInt(  ( PREVIEW_SCREEN_PRESET_SET_TAKE  .UshortValue < 145 ) ) ) ))) ) 
@@ -895,7 +895,7 @@ private object PREVIEW_SCREEN_PRESET_SET_TAKE_OnChange_3 ( Object __EventInfo__ 
         
     }
     catch(Exception e) { ObjectCatchHandler(e); }
-    finally { ObjectFinallyHandler( __Params__ ); }
+    finally { ObjectFinallyHandler( __SignalEventArg__ ); }
     return this;
     
 }
@@ -903,10 +903,10 @@ private object PREVIEW_SCREEN_PRESET_SET_TAKE_OnChange_3 ( Object __EventInfo__ 
 private object FROM_LIVECORE_OnChange_4 ( Object __EventInfo__ )
 
     { 
-    SignalEventArgs __Params__ = (SignalEventArgs)__EventInfo__;
+    SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
     try
     {
-        SplusExecutionContext __context__ = SplusThreadStartCode( __Params__);
+        SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArg__);
         
         __context__.SourceCodeLine = 560;
         // Re-entry guard: a data event that arrives while TRAITE_RX is looping returns at once,
@@ -921,7 +921,7 @@ private object FROM_LIVECORE_OnChange_4 ( Object __EventInfo__ )
         
     }
     catch(Exception e) { ObjectCatchHandler(e); }
-    finally { ObjectFinallyHandler( __Params__ ); }
+    finally { ObjectFinallyHandler( __SignalEventArg__ ); }
     return this;
     
 }
