@@ -151,7 +151,7 @@ namespace UserModule_LIVECORE_SCREEN_PRESET_V3_00
         {
             
             __context__.SourceCodeLine = 190;
-            TO_LIVECORE [ (long)( 1 )] .UpdateValue ( Functions.ItoA( NUM_SCREEN.Value )  + "PMscf" + Functions.Chr( 10 )  ) ; 
+            TO_LIVECORE [ 1] .UpdateValue ( Functions.ItoA( NUM_SCREEN.Value )  + "PMscf" + Functions.Chr( 10 )  ) ; 
             
         }
         
@@ -164,7 +164,7 @@ namespace UserModule_LIVECORE_SCREEN_PRESET_V3_00
         {
             
             __context__.SourceCodeLine = 195;
-            TO_LIVECORE [ (long)( 1 )] .UpdateValue ( Functions.ItoA( (int)( ASKED_SCREEN_PRESET_DESTINATION - 100 ) )  + "PMprf" + Functions.Chr( 10 )  ) ; 
+            TO_LIVECORE [ 1] .UpdateValue ( Functions.ItoA( (int)( ASKED_SCREEN_PRESET_DESTINATION - 100 ) )  + "PMprf" + Functions.Chr( 10 )  ) ; 
             __context__.SourceCodeLine = 196;
             ASKED_SCREEN_PRESET_DESTINATION = (ushort) ( 0 ) ; 
             
@@ -181,7 +181,7 @@ namespace UserModule_LIVECORE_SCREEN_PRESET_V3_00
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt(  ( LOAD_AND_TAKE == 0 ) ))) ) 
                 { 
                 __context__.SourceCodeLine = 203;
-                TO_LIVECORE [ (long)( 1 )] .UpdateValue ( "1PMloa" + Functions.Chr( 10 )  ) ; 
+                TO_LIVECORE [ 1] .UpdateValue ( "1PMloa" + Functions.Chr( 10 )  ) ; 
                 __context__.SourceCodeLine = 204;
                 ASKED_SCREEN_PRESET = (ushort) ( 0 ) ; 
                 } 
@@ -189,7 +189,7 @@ namespace UserModule_LIVECORE_SCREEN_PRESET_V3_00
             else 
                 { 
                 __context__.SourceCodeLine = 208;
-                TO_LIVECORE [ (long)( 1 )] .UpdateValue ( "1PMlot" + Functions.Chr( 10 )  ) ; 
+                TO_LIVECORE [ 1] .UpdateValue ( "1PMlot" + Functions.Chr( 10 )  ) ; 
                 __context__.SourceCodeLine = 209;
                 ASKED_SCREEN_PRESET = (ushort) ( 0 ) ; 
                 } 
@@ -236,21 +236,21 @@ namespace UserModule_LIVECORE_SCREEN_PRESET_V3_00
                     // Replies use 0-based preset indexes and the output arrays are 1-based, hence
                     // DATA1 + 1. For example "PMscw12,1920" sets width output 13 to 1920. An index
                     // of 144 or more is outside the 144-entry arrays.
-                    SCREEN_PRESET_WIDTH_FB [ (long)( (DATA1 + 1) )]  .Value = (ushort) ( DATA2 ) ; 
+                    SCREEN_PRESET_WIDTH_FB [ DATA1 + 1]  .Value = (ushort) ( DATA2 ) ; 
                     __context__.SourceCodeLine = 229;
                     // A preset counts as available only once both its width and its height are
                     // non-zero. Width and height arrive as separate replies, so availability is
                     // re-checked after each one.
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.TestForTrue( Functions.BoolToInt(  ( SCREEN_PRESET_WIDTH_FB[ (int)(DATA1 + 1) ].Value > 0 ) )) && Functions.TestForTrue( Functions.BoolToInt(  ( SCREEN_PRESET_HEIGHT_FB[ (int)(DATA1 + 1) ].Value > 0 ) )) ))) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.TestForTrue( Functions.BoolToInt(  ( SCREEN_PRESET_WIDTH_FB[ DATA1 + 1 ].Value > 0 ) )) && Functions.TestForTrue( Functions.BoolToInt(  ( SCREEN_PRESET_HEIGHT_FB[ DATA1 + 1 ].Value > 0 ) )) ))) ) 
                         { 
                         __context__.SourceCodeLine = 230;
-                        SCREEN_PRESET_AVAILABLE_FB [ (long)( (DATA1 + 1) )]  .Value = (ushort) ( 1 ) ; 
+                        SCREEN_PRESET_AVAILABLE_FB [ DATA1 + 1]  .Value = (ushort) ( 1 ) ; 
                         } 
                     
                     else 
                         { 
                         __context__.SourceCodeLine = 232;
-                        SCREEN_PRESET_AVAILABLE_FB [ (long)( (DATA1 + 1) )]  .Value = (ushort) ( 0 ) ; 
+                        SCREEN_PRESET_AVAILABLE_FB [ DATA1 + 1]  .Value = (ushort) ( 0 ) ; 
                         } 
                     
                     } 
@@ -271,18 +271,18 @@ namespace UserModule_LIVECORE_SCREEN_PRESET_V3_00
                         __context__.SourceCodeLine = 240;
                         // Same indexing and availability rule as the width branch, for the height
                         // reply.
-                        SCREEN_PRESET_HEIGHT_FB [ (long)( (DATA1 + 1) )]  .Value = (ushort) ( DATA2 ) ; 
+                        SCREEN_PRESET_HEIGHT_FB [ DATA1 + 1]  .Value = (ushort) ( DATA2 ) ; 
                         __context__.SourceCodeLine = 241;
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.TestForTrue( Functions.BoolToInt(  ( SCREEN_PRESET_WIDTH_FB[ (int)(DATA1 + 1) ].Value > 0 ) )) && Functions.TestForTrue( Functions.BoolToInt(  ( SCREEN_PRESET_HEIGHT_FB[ (int)(DATA1 + 1) ].Value > 0 ) )) ))) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.TestForTrue( Functions.BoolToInt(  ( SCREEN_PRESET_WIDTH_FB[ DATA1 + 1 ].Value > 0 ) )) && Functions.TestForTrue( Functions.BoolToInt(  ( SCREEN_PRESET_HEIGHT_FB[ DATA1 + 1 ].Value > 0 ) )) ))) ) 
                             { 
                             __context__.SourceCodeLine = 242;
-                            SCREEN_PRESET_AVAILABLE_FB [ (long)( (DATA1 + 1) )]  .Value = (ushort) ( 1 ) ; 
+                            SCREEN_PRESET_AVAILABLE_FB [ DATA1 + 1]  .Value = (ushort) ( 1 ) ; 
                             } 
                         
                         else 
                             { 
                             __context__.SourceCodeLine = 244;
-                            SCREEN_PRESET_AVAILABLE_FB [ (long)( (DATA1 + 1) )]  .Value = (ushort) ( 0 ) ; 
+                            SCREEN_PRESET_AVAILABLE_FB [ DATA1 + 1]  .Value = (ushort) ( 0 ) ; 
                             } 
                         
                         } 
@@ -303,7 +303,7 @@ namespace UserModule_LIVECORE_SCREEN_PRESET_V3_00
                             __context__.SourceCodeLine = 254;
                             // The value is written as received, so any non-zero count sets the
                             // digital output high.
-                            SCREEN_PRESET_IS_PL_FB [ (long)( (DATA1 + 1) )]  .Value = (ushort) ( DATA2 ) ; 
+                            SCREEN_PRESET_IS_PL_FB [ DATA1 + 1]  .Value = (ushort) ( DATA2 ) ; 
                             } 
                         
                         else 
@@ -428,7 +428,7 @@ namespace UserModule_LIVECORE_SCREEN_PRESET_V3_00
                                                 __context__.SourceCodeLine = 296;
                                                 REFRESH_DATA_TO_SEND  .UpdateValue ( REFRESH_DATA_TO_SEND + Functions.ItoA( NUM_SCREEN.Value )  + ",1,PIwus" + Functions.Chr( 10 )  ) ; 
                                                 __context__.SourceCodeLine = 297;
-                                                TO_LIVECORE [ (long)( 1 )] .UpdateValue ( REFRESH_DATA_TO_SEND  ) ; 
+                                                TO_LIVECORE [ 1] .UpdateValue ( REFRESH_DATA_TO_SEND  ) ; 
                                                 } 
                                             
                                             } 
@@ -446,7 +446,7 @@ namespace UserModule_LIVECORE_SCREEN_PRESET_V3_00
                                                 // Same as the PMloa branch but for load-and-take.
                                                 // The take feedback is high while the processor
                                                 // reports it in progress.
-                                                PREVIEW_SCREEN_PRESET_SET_TAKE_IN_PROGRESS_FB [ (long)( 1 )]  .Value = (ushort) ( DATA1 ) ; 
+                                                PREVIEW_SCREEN_PRESET_SET_TAKE_IN_PROGRESS_FB [ 1]  .Value = (ushort) ( DATA1 ) ; 
                                                 __context__.SourceCodeLine = 305;
                                                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt(  ( DATA1 == 0 ) ))) ) 
                                                     { 
@@ -459,7 +459,7 @@ namespace UserModule_LIVECORE_SCREEN_PRESET_V3_00
                                                     __context__.SourceCodeLine = 310;
                                                     REFRESH_DATA_TO_SEND  .UpdateValue ( REFRESH_DATA_TO_SEND + Functions.ItoA( NUM_SCREEN.Value )  + ",1,PIwus" + Functions.Chr( 10 )  ) ; 
                                                     __context__.SourceCodeLine = 311;
-                                                    TO_LIVECORE [ (long)( 1 )] .UpdateValue ( REFRESH_DATA_TO_SEND  ) ; 
+                                                    TO_LIVECORE [ 1] .UpdateValue ( REFRESH_DATA_TO_SEND  ) ; 
                                                     } 
                                                 
                                                 } 
@@ -704,7 +704,7 @@ namespace UserModule_LIVECORE_SCREEN_PRESET_V3_00
             __context__.SourceCodeLine = 474;
             REFRESH_IN_PROGRESS_FB  .Value = (ushort) ( 1 ) ; 
             __context__.SourceCodeLine = 477;
-            MESSAGE_TXT [ (long)( 1 )] .UpdateValue ( "Module Screen" + Functions.ItoA( (NUM_SCREEN.Value + 1) )  + " presets initializing"  ) ; 
+            MESSAGE_TXT [ 1] .UpdateValue ( "Module Screen" + Functions.ItoA( (NUM_SCREEN.Value + 1) )  + " presets initializing"  ) ; 
             __context__.SourceCodeLine = 478;
             SET_SCREEN ( __context__ ) ; 
             __context__.SourceCodeLine = 479;
@@ -712,19 +712,19 @@ namespace UserModule_LIVECORE_SCREEN_PRESET_V3_00
             __context__.SourceCodeLine = 480;
             // Reads the preset index on destination 0 and then on destination 1. Pending requests
             // are 0 during refresh, so these replies only update feedback.
-            TO_LIVECORE [ (long)( 1 )] .UpdateValue ( "0PMprf" + Functions.Chr( 10 )  ) ; 
+            TO_LIVECORE [ 1] .UpdateValue ( "0PMprf" + Functions.Chr( 10 )  ) ; 
             __context__.SourceCodeLine = 481;
             Functions.Delay(  (int) ( 10 ) ) ; 
             __context__.SourceCodeLine = 482;
-            TO_LIVECORE [ (long)( 1 )] .UpdateValue ( "PMmet" + Functions.Chr( 10 )  ) ; 
+            TO_LIVECORE [ 1] .UpdateValue ( "PMmet" + Functions.Chr( 10 )  ) ; 
             __context__.SourceCodeLine = 483;
             Functions.Delay(  (int) ( 10 ) ) ; 
             __context__.SourceCodeLine = 484;
-            TO_LIVECORE [ (long)( 1 )] .UpdateValue ( "1PMprf" + Functions.Chr( 10 )  ) ; 
+            TO_LIVECORE [ 1] .UpdateValue ( "1PMprf" + Functions.Chr( 10 )  ) ; 
             __context__.SourceCodeLine = 485;
             Functions.Delay(  (int) ( 10 ) ) ; 
             __context__.SourceCodeLine = 486;
-            TO_LIVECORE [ (long)( 1 )] .UpdateValue ( "PMmet" + Functions.Chr( 10 )  ) ; 
+            TO_LIVECORE [ 1] .UpdateValue ( "PMmet" + Functions.Chr( 10 )  ) ; 
             __context__.SourceCodeLine = 488;
             ushort __FN_FOREND_VAL__1 = (ushort) ( 143 ) ;
             ushort __FN_FORSTEP_VAL__1 = (ushort)1;
@@ -733,36 +733,36 @@ namespace UserModule_LIVECORE_SCREEN_PRESET_V3_00
             for ( REFRESH_ALL_COUNT  = 0; (__FN_FORSTEP_VAL__1 > 0)  ? ((REFRESH_ALL_COUNT  >= 0) && (REFRESH_ALL_COUNT  <= __FN_FOREND_VAL__1)) : ((REFRESH_ALL_COUNT  <= 0) && (REFRESH_ALL_COUNT  >= __FN_FOREND_VAL__1)); REFRESH_ALL_COUNT  += (ushort)__FN_FORSTEP_VAL__1) 
                 { 
                 __context__.SourceCodeLine = 490;
-                TO_LIVECORE [ (long)( 1 )] .UpdateValue ( Functions.ItoA( (int)( REFRESH_ALL_COUNT ) )  + ",PMscw" + Functions.Chr( 10 )  + Functions.ItoA( (int)( REFRESH_ALL_COUNT ) )  + ",PMsch" + Functions.Chr( 10 )  + Functions.ItoA( (int)( REFRESH_ALL_COUNT ) )  + ",PMsip" + Functions.Chr( 10 )  ) ; 
+                TO_LIVECORE [ 1] .UpdateValue ( Functions.ItoA( (int)( REFRESH_ALL_COUNT ) )  + ",PMscw" + Functions.Chr( 10 )  + Functions.ItoA( (int)( REFRESH_ALL_COUNT ) )  + ",PMsch" + Functions.Chr( 10 )  + Functions.ItoA( (int)( REFRESH_ALL_COUNT ) )  + ",PMsip" + Functions.Chr( 10 )  ) ; 
                 __context__.SourceCodeLine = 491;
                 Functions.Delay(  (int) ( 2 ) ) ; 
                 __context__.SourceCodeLine = 488;
                 } 
             
             __context__.SourceCodeLine = 494;
-            TO_LIVECORE [ (long)( 1 )] .UpdateValue ( Functions.ItoA( NUM_SCREEN.Value )  + ",GCsta" + Functions.Chr( 10 )  ) ; 
+            TO_LIVECORE [ 1] .UpdateValue ( Functions.ItoA( NUM_SCREEN.Value )  + ",GCsta" + Functions.Chr( 10 )  ) ; 
             __context__.SourceCodeLine = 495;
             Functions.Delay(  (int) ( 2 ) ) ; 
             __context__.SourceCodeLine = 497;
-            TO_LIVECORE [ (long)( 1 )] .UpdateValue ( Functions.ItoA( NUM_SCREEN.Value )  + ",GCpdn" + Functions.Chr( 10 )  ) ; 
+            TO_LIVECORE [ 1] .UpdateValue ( Functions.ItoA( NUM_SCREEN.Value )  + ",GCpdn" + Functions.Chr( 10 )  ) ; 
             __context__.SourceCodeLine = 498;
-            TO_LIVECORE [ (long)( 1 )] .UpdateValue ( Functions.ItoA( NUM_SCREEN.Value )  + ",GCpup" + Functions.Chr( 10 )  ) ; 
+            TO_LIVECORE [ 1] .UpdateValue ( Functions.ItoA( NUM_SCREEN.Value )  + ",GCpup" + Functions.Chr( 10 )  ) ; 
             __context__.SourceCodeLine = 499;
             Functions.Delay(  (int) ( 2 ) ) ; 
             __context__.SourceCodeLine = 501;
-            TO_LIVECORE [ (long)( 1 )] .UpdateValue ( Functions.ItoA( NUM_SCREEN.Value )  + ",0,PIpid" + Functions.Chr( 10 )  ) ; 
+            TO_LIVECORE [ 1] .UpdateValue ( Functions.ItoA( NUM_SCREEN.Value )  + ",0,PIpid" + Functions.Chr( 10 )  ) ; 
             __context__.SourceCodeLine = 502;
-            TO_LIVECORE [ (long)( 1 )] .UpdateValue ( Functions.ItoA( NUM_SCREEN.Value )  + ",0,PIwus" + Functions.Chr( 10 )  ) ; 
+            TO_LIVECORE [ 1] .UpdateValue ( Functions.ItoA( NUM_SCREEN.Value )  + ",0,PIwus" + Functions.Chr( 10 )  ) ; 
             __context__.SourceCodeLine = 503;
             Functions.Delay(  (int) ( 2 ) ) ; 
             __context__.SourceCodeLine = 504;
-            TO_LIVECORE [ (long)( 1 )] .UpdateValue ( Functions.ItoA( NUM_SCREEN.Value )  + ",1,PIpid" + Functions.Chr( 10 )  ) ; 
+            TO_LIVECORE [ 1] .UpdateValue ( Functions.ItoA( NUM_SCREEN.Value )  + ",1,PIpid" + Functions.Chr( 10 )  ) ; 
             __context__.SourceCodeLine = 505;
-            TO_LIVECORE [ (long)( 1 )] .UpdateValue ( Functions.ItoA( NUM_SCREEN.Value )  + ",1,PIwus" + Functions.Chr( 10 )  ) ; 
+            TO_LIVECORE [ 1] .UpdateValue ( Functions.ItoA( NUM_SCREEN.Value )  + ",1,PIwus" + Functions.Chr( 10 )  ) ; 
             __context__.SourceCodeLine = 506;
             Functions.Delay(  (int) ( 2 ) ) ; 
             __context__.SourceCodeLine = 508;
-            MESSAGE_TXT [ (long)( 1 )] .UpdateValue ( "Module Screen" + Functions.ItoA( (NUM_SCREEN.Value + 1) )  + " presets initialized"  ) ; 
+            MESSAGE_TXT [ 1] .UpdateValue ( "Module Screen" + Functions.ItoA( (NUM_SCREEN.Value + 1) )  + " presets initialized"  ) ; 
             __context__.SourceCodeLine = 509;
             Functions.Delay(  (int) ( 100 ) ) ; 
             __context__.SourceCodeLine = 510;
@@ -804,15 +804,15 @@ private object MAIN_SCREEN_PRESET_SET_OnChange_1 ( Object __EventInfo__ )
             // and preset echoes come back.
             ASKED_SCREEN_PRESET_DESTINATION = (ushort) ( 100 ) ; 
             __context__.SourceCodeLine = 522;
-            TO_LIVECORE [ (long)( 1 )] .UpdateValue ( Functions.ItoA( NUM_SCREEN.Value )  + "PMscf" + Functions.Chr( 10 )  ) ; 
+            TO_LIVECORE [ 1] .UpdateValue ( Functions.ItoA( NUM_SCREEN.Value )  + "PMscf" + Functions.Chr( 10 )  ) ; 
             __context__.SourceCodeLine = 523;
-            TO_LIVECORE [ (long)( 1 )] .UpdateValue ( Functions.ItoA( (int)( ASKED_SCREEN_PRESET - 1 ) )  + "PMmet" + Functions.Chr( 10 )  ) ; 
+            TO_LIVECORE [ 1] .UpdateValue ( Functions.ItoA( (int)( ASKED_SCREEN_PRESET - 1 ) )  + "PMmet" + Functions.Chr( 10 )  ) ; 
             } 
         
         else 
             { 
             __context__.SourceCodeLine = 526;
-            MESSAGE_TXT [ (long)( 1 )] .UpdateValue ( "Module Screen" + Functions.ItoA( (NUM_SCREEN.Value + 1) )  + " presets not initialized OR asked preset not available"  ) ; 
+            MESSAGE_TXT [ 1] .UpdateValue ( "Module Screen" + Functions.ItoA( (NUM_SCREEN.Value + 1) )  + " presets not initialized OR asked preset not available"  ) ; 
             } 
         
         
@@ -843,15 +843,15 @@ private object PREVIEW_SCREEN_PRESET_SET_OnChange_2 ( Object __EventInfo__ )
             // finished is not applied to this load.
             LOAD_AND_TAKE = (ushort) ( 0 ) ; 
             __context__.SourceCodeLine = 536;
-            TO_LIVECORE [ (long)( 1 )] .UpdateValue ( Functions.ItoA( NUM_SCREEN.Value )  + "PMscf" + Functions.Chr( 10 )  ) ; 
+            TO_LIVECORE [ 1] .UpdateValue ( Functions.ItoA( NUM_SCREEN.Value )  + "PMscf" + Functions.Chr( 10 )  ) ; 
             __context__.SourceCodeLine = 537;
-            TO_LIVECORE [ (long)( 1 )] .UpdateValue ( Functions.ItoA( (int)( ASKED_SCREEN_PRESET - 1 ) )  + "PMmet" + Functions.Chr( 10 )  ) ; 
+            TO_LIVECORE [ 1] .UpdateValue ( Functions.ItoA( (int)( ASKED_SCREEN_PRESET - 1 ) )  + "PMmet" + Functions.Chr( 10 )  ) ; 
             } 
         
         else 
             { 
             __context__.SourceCodeLine = 540;
-            MESSAGE_TXT [ (long)( 1 )] .UpdateValue ( "Module Screen" + Functions.ItoA( (NUM_SCREEN.Value + 1) )  + " presets not initialized OR asked preset not available"  ) ; 
+            MESSAGE_TXT [ 1] .UpdateValue ( "Module Screen" + Functions.ItoA( (NUM_SCREEN.Value + 1) )  + " presets not initialized OR asked preset not available"  ) ; 
             } 
         
         
@@ -881,15 +881,15 @@ private object PREVIEW_SCREEN_PRESET_SET_TAKE_OnChange_3 ( Object __EventInfo__ 
             // Same sequence as a preview set, except the final command is a load-and-take.
             LOAD_AND_TAKE = (ushort) ( 1 ) ; 
             __context__.SourceCodeLine = 550;
-            TO_LIVECORE [ (long)( 1 )] .UpdateValue ( Functions.ItoA( NUM_SCREEN.Value )  + "PMscf" + Functions.Chr( 10 )  ) ; 
+            TO_LIVECORE [ 1] .UpdateValue ( Functions.ItoA( NUM_SCREEN.Value )  + "PMscf" + Functions.Chr( 10 )  ) ; 
             __context__.SourceCodeLine = 551;
-            TO_LIVECORE [ (long)( 1 )] .UpdateValue ( Functions.ItoA( (int)( ASKED_SCREEN_PRESET - 1 ) )  + "PMmet" + Functions.Chr( 10 )  ) ; 
+            TO_LIVECORE [ 1] .UpdateValue ( Functions.ItoA( (int)( ASKED_SCREEN_PRESET - 1 ) )  + "PMmet" + Functions.Chr( 10 )  ) ; 
             } 
         
         else 
             { 
             __context__.SourceCodeLine = 554;
-            MESSAGE_TXT [ (long)( 1 )] .UpdateValue ( "Module Screen" + Functions.ItoA( (NUM_SCREEN.Value + 1) )  + " presets not initialized OR asked preset not available"  ) ; 
+            MESSAGE_TXT [ 1] .UpdateValue ( "Module Screen" + Functions.ItoA( (NUM_SCREEN.Value + 1) )  + " presets not initialized OR asked preset not available"  ) ; 
             } 
         
         
